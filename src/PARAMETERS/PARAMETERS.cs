@@ -10,28 +10,6 @@ namespace PARAMETERS
     public enum ECU_TYPE { By_All_CAN_Acceptable_ECU, By_Details_ECU, By_Live_Only, Non_Live_Only };
     public enum SOURCE { Any, Toyota_Motor, CAN_Spec, J1939, Cummins, Allison, VAT, Mathina };
 
-    public class Parameter_Struct
-    {
-        public ushort Parameter_ID;
-        public uint Header_ID;        
-        public long Parameter_Valid_Start_Range;
-        public long Parameter_Valid_End_Range;
-        public ushort Start_Bit;
-        public byte Bit_Count;
-        public uint Multiplying;
-        public uint Divide;
-        public int Offset;
-        public ushort Filter_Mask;
-        public ushort Filter_Value;        
-        public byte Parameter_Flags;
-        public ushort Send_Parameter_Time_Interval;
-        public string Parameter_Name;
-        public HEADER_TYPE Header_Type;
-        public TYPE Type;
-        public ECU_TYPE Accepted_OBD_ECU;
-        public SOURCE Accepted_Source;
-    }
-
     public class PARAMETERS
     {
         public List<Parameter_Struct> Get_Parameters_From_Grid(DataGridView Params_Grid)
@@ -51,8 +29,8 @@ namespace PARAMETERS
                 try
                 {
                     Temp_Param.Header_ID = Convert.ToUInt32((string)Param_In_Grid.Cells[2].Value, 16);
-                    Temp_Param.Parameter_Valid_Start_Range = Convert.ToInt64((string)Param_In_Grid.Cells[3].Value, 10);
-                    Temp_Param.Parameter_Valid_End_Range = Convert.ToInt64((string)Param_In_Grid.Cells[4].Value, 10);
+                    Temp_Param.Parameter_Valid_Start_Range = Convert.ToInt32((string)Param_In_Grid.Cells[3].Value, 10);
+                    Temp_Param.Parameter_Valid_End_Range = Convert.ToInt32((string)Param_In_Grid.Cells[4].Value, 10);
                     if (Temp_Param.Parameter_Valid_Start_Range > Temp_Param.Parameter_Valid_End_Range) { continue;}
                     Temp_Param.Start_Bit = Convert.ToUInt16(Param_In_Grid.Cells[5].Value);
                     Temp_Param.Bit_Count = Convert.ToByte(Param_In_Grid.Cells[6].Value);
@@ -66,7 +44,7 @@ namespace PARAMETERS
                     DataGridViewComboBoxCell Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[13];
                     if (Combo_Cell.Value != null)
                     {
-                        Temp_Param.Type = (TYPE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                        Temp_Param.Type = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                     }
                     Temp_Param.Parameter_Flags = 0;
                     if ((Boolean)Param_In_Grid.Cells[14].FormattedValue)
@@ -87,12 +65,12 @@ namespace PARAMETERS
                     Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[19];
                     if (Combo_Cell.Value != null)
                     {
-                        Temp_Param.Accepted_OBD_ECU = (ECU_TYPE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                        Temp_Param.Accepted_OBD_ECU = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                     }
                     Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[20];
                     if (Combo_Cell.Value != null)
                     {
-                        Temp_Param.Accepted_Source = (SOURCE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                        Temp_Param.Accepted_Source = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                     }
                     Temp_Param.Send_Parameter_Time_Interval = Convert.ToUInt16(Param_In_Grid.Cells[21].Value);
                     Temp_Param.Parameter_Name = Convert.ToString(Param_In_Grid.Cells[0].Value);
@@ -160,8 +138,8 @@ namespace PARAMETERS
             try
             {
                 Temp_Param.Header_ID = Convert.ToUInt32((string)Param_In_Grid.Cells[2].Value, 16);
-                Temp_Param.Parameter_Valid_Start_Range = Convert.ToInt64((string)Param_In_Grid.Cells[3].Value, 10);
-                Temp_Param.Parameter_Valid_End_Range = Convert.ToInt64((string)Param_In_Grid.Cells[4].Value, 10);
+                Temp_Param.Parameter_Valid_Start_Range = Convert.ToInt32((string)Param_In_Grid.Cells[3].Value, 10);
+                Temp_Param.Parameter_Valid_End_Range = Convert.ToInt32((string)Param_In_Grid.Cells[4].Value, 10);
                 if (Temp_Param.Parameter_Valid_Start_Range > Temp_Param.Parameter_Valid_End_Range) { return null; }
                 Temp_Param.Start_Bit = Convert.ToUInt16(Param_In_Grid.Cells[5].Value);
                 Temp_Param.Bit_Count = Convert.ToByte(Param_In_Grid.Cells[6].Value);
@@ -175,7 +153,7 @@ namespace PARAMETERS
                 DataGridViewComboBoxCell Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[13];
                 if (Combo_Cell.Value != null)
                 {
-                    Temp_Param.Type = (TYPE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                    Temp_Param.Type = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                 }
                 Temp_Param.Parameter_Flags = 0;
                 if ((Boolean)Param_In_Grid.Cells[14].FormattedValue)
@@ -196,12 +174,12 @@ namespace PARAMETERS
                 Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[19];
                 if (Combo_Cell.Value != null)
                 {
-                    Temp_Param.Accepted_OBD_ECU = (ECU_TYPE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                    Temp_Param.Accepted_OBD_ECU = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                 }
                 Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[20];
                 if (Combo_Cell.Value != null)
                 {
-                    Temp_Param.Accepted_Source = (SOURCE)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
+                    Temp_Param.Accepted_Source = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                 }
                 Temp_Param.Send_Parameter_Time_Interval = Convert.ToUInt16(Param_In_Grid.Cells[21].Value);
                 Temp_Param.Parameter_Name = Convert.ToString(Param_In_Grid.Cells[0].Value);

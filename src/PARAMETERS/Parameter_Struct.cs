@@ -25,6 +25,7 @@ namespace PARAMETERS
         public byte Accepted_OBD_ECU;
         public byte Accepted_Source;
         public UInt16 Send_Parameter_Time_Interval;
+        public HEADER_TYPE Header_Type;
 
         /*##################CONSTRUCTORS###########*/
 

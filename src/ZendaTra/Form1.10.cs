@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using INCOMING_MESSAGE_PARSER;
 using PARAMETERS;
-using TEXT_FILES_MANAGE;
 using System.Linq;
 using System.IO.Ports;
 using System.Runtime.InteropServices;

@@ -10,14 +10,12 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using ENUMERATORS;
 using INCOMING_MESSAGE_PARSER;
-using HISTOGRAMS;
 using PERIODIC_COMMAND_TO_SEND;
 using RULES;
 using System.Data.SqlClient;
 using System.Data;
 using System.IO.Ports;
 using CAN_Engine_Processor;
-using Devices_Finder;
 
 namespace ZendaTra
 {
@@ -40,7 +38,7 @@ namespace ZendaTra
                 {
                     Fault_Codes_Events_Data_List.AddRange(Message_Parser.Binary_Result_List);
                     if
-                        (Message_Parser.Is_Last_Message) //Can Display Now!
+                        (Message_Parser.Is_Last_Message != 0) //Can Display Now!
                     {
                         int i;
                         for (i = 0; i < Fault_Codes_Events_Data_List.Count;)

@@ -626,7 +626,7 @@ namespace ZendaTra
                 {
                     HistogramColumn Column = new HistogramColumn();
                     Column.Column_ID = (byte)j;
-                    Column.Column_Total_Count = (uint)(j * 1000);
+                    Column.Column_Total_Count = j * 1000;
 
                     for (int k = 0; k < 5; k++)
                     {

@@ -250,7 +250,7 @@ namespace ZendaTra
             {
                 try
                 {
-                    en();
+                    DisposeComponents();
                     return;
                 }
                 finally

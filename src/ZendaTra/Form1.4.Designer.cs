@@ -6,109 +6,15 @@ using System.Data;
 using System.IO.Ports;
 using System.Threading;
 using System.Runtime.InteropServices;
-using ZendaTra.PERIODIC_COMMAND_TO_SEND;
-using ZendaTra.HISTOGRAM_PARAMETER;
-using ZendaTra.RULES;
-using ZendaTra.MESSAGE_BUILDER;
+using PERIODIC_COMMAND_TO_SEND;
+using HISTOGRAM_PARAMETER;
+using RULES;
+using MESSAGE_BUILDER;
 
 namespace ZendaTra
 {
     public partial class Form1 : Form
     {
-        private RichTextBox Rule_Resut_TextBox;
-        private DataGridView Rules_Grid;
-
-        private ContextMenuStrip Params_Grid_Right_Click_Menu;
-
-        private ToolStripMenuItem Remove_Param_From_List;
-        private ToolStripMenuItem Remove_Param_From_Device;
-        private ToolStripMenuItem Send_Param_To_Device;
-        private ToolStripMenuItem Load_Param_From_Device;
-        private ToolStripMenuItem Add_Param_To_List;
-
-        private Label Total_Valid_Rules_Label;
-        private DataGridView Commands_To_Send_Grid;
-        private Label Total_Valid_Commands_Label;
-        private ToolStripMenuItem Remove_CMD_From_List;
-        private ToolStripMenuItem Remove_CMD_From_Device;
-        private ToolStripMenuItem Remove_CMD_From_List_And_Device;
-        private ToolStripMenuItem Send_CMD_To_Device;
-        private ToolStripMenuItem Load_CMD_From_Device;
-        private ToolStripMenuItem Send_All_CMDs_To_Device;
-        private ToolStripMenuItem Load_All_CMDs_From_Device;
-        private ToolStripMenuItem Delete_All_CMDs_Local_Only;
-        private ToolStripMenuItem Delete_All_CMDs_In_Device;
-        private ToolStripMenuItem Delete_All_CMDs_In_Device_And_Application;
-
-        private  RichTextBox Edit_Rule_TextBox;
-        private Label Total_Valid_Histograms_Label;
-        private DataGridView Histogram_Grid;
-        private ToolStripMenuItem Remove_Param_From_List_And_Device;
-        private ToolStripMenuItem Send_All_Params_To_Device;
-        private ToolStripMenuItem Load_All_Params_From_Device;
-
-        private ToolStripMenuItem Remove_Rule_From_List;
-        private ToolStripMenuItem Remove_Rule_From_Device;
-        private ToolStripMenuItem Remove_Rule_From_List_And_Device;
-        private ToolStripMenuItem Send_Rule_To_Device;
-        private ToolStripMenuItem Load_Rule_From_Device;
-        private ToolStripMenuItem Send_All_Rules_To_Device;
-        private ToolStripMenuItem Load_All_Rules_From_Device;
-        private ToolStripMenuItem Delete_All_Parameters_Local_Only;
-        private ToolStripMenuItem Delete_All_Parameters_In_Device;
-        private ToolStripMenuItem Delete_All_Parameters_In_Device_And_Application;
-        private ToolStripMenuItem Delete_All_Rules_Local_Only;
-        private ToolStripMenuItem Delete_All_Rules_In_Device;
-        private ToolStripMenuItem Delete_All_Rules_In_Device_And_Application;
-        private NumericUpDown Send_Params_Max_Message_Size;
-
-        private CheckBox Send_Data_Binary_CheckBox;
-
-        private ToolStripMenuItem Remove_Histogram_From_List;
-        private ToolStripMenuItem Remove_Histogram_From_Device;
-        private ToolStripMenuItem Remove_Histogram_From_List_And_Device;
-        private ToolStripMenuItem Send_Histogram_To_Device;
-        private ToolStripMenuItem Load_Histogram_From_Device;
-        private ToolStripMenuItem Send_All_Histograms_To_Device;
-        private ToolStripMenuItem Load_All_Histograms_From_Device;
-        private ToolStripMenuItem Delete_All_Histograms_Local_Only;
-        private ToolStripMenuItem Delete_All_Histograms_In_Device;
-        private ToolStripMenuItem Delete_All_Histograms_In_Device_And_Application;
-
-        private DataGridView Parameters_Grid;
-
-        private Message_Builder_Class Message_Builder;
-
-        private List<Period_Cmd_Object> Periodic_Commands_List;
-
-        private List<Histogram_Parameter_Struct> Histograms_List;
-        
-        private List<Rule_Struct> Rules_List;
-
-        private List<string> Commands_List;
-
-        private int Device_Connection_Status;
-
-        private bool Send_Delete_Rule_Command;
-
-        private bool Send_Delete_Histogram_Command;
-        
-        private bool Send_Update_Rules_Command;
-
-        private bool Send_Update_Histograms_Command;
-
-        private bool Send_Load_Rules_Command;
-
-        private bool Send_Load_Histograms_Command;
-
-        private bool Send_Update_Periodic_Commands_To_Send_On_CAN_Command;
-
-        private bool Send_Load_Periodic_Commands_To_Send_On_CAN_Command;
-
-        private bool Send_Delete_Periodic_Commands_To_Send_On_CAN_Command;
-
-        private bool Dont_Show_Message_Before_Delete;
-
         //===============================================================================================
         // Respond To Rule Right CLick and Selection
         //===============================================================================================

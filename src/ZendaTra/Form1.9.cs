@@ -68,6 +68,7 @@ namespace ZendaTra
             Star_Link_Type_Combo.SelectedIndex = 0;
                       
             ENET3 = new ENET3_Manage.Enet3_Manager();    
+            Message_Builder = new MESSAGE_BUILDER.Message_Builder_Class();
            	 
  
             Params_List = new List<PARAMETERS.Parameter_Struct>();

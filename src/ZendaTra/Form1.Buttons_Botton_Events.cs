@@ -698,22 +698,22 @@ namespace ZendaTra
 
         void Process_Leds()
         {
-           if (Rx_Led_Counter != 0)
+           if (Global_Variables.Last_Response_Timeout_Counter != 0)
 			{
-			   if (Rx_Led_Counter > 0)
-                    Rx_Led_Counter -= 1;
-				if (Rx_Led_Counter != 0)
+			   if (Global_Variables.Last_Response_Timeout_Counter > 0)
+                    Global_Variables.Last_Response_Timeout_Counter -= 1;
+				if (Global_Variables.Last_Response_Timeout_Counter != 0)
 					Led_RX.BackColor = Color.LimeGreen;
 				else
 					Led_RX.BackColor = Color.Gray;
 						
 			}	
 				
-			if (Tx_Led_Counter != 0)
+			if (Global_Variables.Last_Command_Timeout_Counter != 0)
 			{
-				if (Tx_Led_Counter >0)
-                    Tx_Led_Counter -= 1;
-				if (Tx_Led_Counter != 0)
+				if (Global_Variables.Last_Command_Timeout_Counter >0)
+                    Global_Variables.Last_Command_Timeout_Counter -= 1;
+				if (Global_Variables.Last_Command_Timeout_Counter != 0)
 					Led_TX.BackColor = Color.Red;
 				else
 					Led_TX.BackColor = Color.Gray;

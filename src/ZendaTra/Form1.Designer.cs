@@ -2,7 +2,6 @@ namespace ZendaTra
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components;
 
         public Form1()
         {
