@@ -329,7 +329,7 @@ namespace ZendaTra
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
-            ClientSize = new System.Drawing.Size(1685, 719);
+            ClientSize = new System.Drawing.Size(1343, 719);
             Controls.Add(Led_TX);
             Controls.Add(Led_RX);
             Controls.Add(splitContainer1);
