@@ -312,7 +312,7 @@ namespace ZendaTra
             0,
             0,
             0});
-            this.groupBox6.Anchor = AnchorStyles.Bottom;
+            this.groupBox6.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.groupBox6.BackColor = Color.Gray;
             this.groupBox6.Controls.Add(this.Start_Dash_Board_Button);
             this.groupBox6.Controls.Add(this.label8);
