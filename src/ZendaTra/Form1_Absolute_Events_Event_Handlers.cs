@@ -323,6 +323,7 @@ namespace ZendaTra
                                         data_index += 2;
 
                                         histogram_data.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(histogram_data.Histogram_ID);
+                                        histogram_data.Histogram_Report_Message_Type = event_code;
 
                                         histogram_data.Histogram_Total_Columns = (byte)Get_Next_Data(result_params_data, data_index, 1);
                                         data_index += 1;
