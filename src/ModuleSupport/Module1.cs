@@ -42,7 +42,7 @@ internal static class Module1
     //================================================================================================
     // INI files readers, with the contracts of the Windows profile functions
     //================================================================================================
-    //Sections in file order, each with its "key=value" lines in file order
+    //Sections in file order, each with its "key=value" lines in file order, blanks around the '=' dropped
     private static List<KeyValuePair<string, List<string>>> Read_Ini_File(string Path)
     {
         var Sections = new List<KeyValuePair<string, List<string>>>();
@@ -54,7 +54,7 @@ internal static class Module1
             if (Line.StartsWith("[") && Line.EndsWith("]"))
                 Sections.Add(new KeyValuePair<string, List<string>>(Line.Substring(1, Line.Length - 2).Trim(), new List<string>()));
             else if (Sections.Count > 0 && Line.Length > 0 && !Line.StartsWith(";"))
-                Sections[Sections.Count - 1].Value.Add(Line);
+                Sections[Sections.Count - 1].Value.Add(Line.IndexOf('=') > 0 ? Line.Substring(0, Line.IndexOf('=')).Trim() + "=" + Line.Substring(Line.IndexOf('=') + 1).Trim() : Line);
         }
         return Sections;
     }
