@@ -30,72 +30,76 @@ namespace IniFile
         {
             int i, j, Total, Errors = 0;
             string S;
+            Dictionary<string, string> Keys;
 
             if (Module1.GetPrivateProfileSectionNames(new byte[2000], 2000, Path) == 0)
                 throw new IOException("No settings in file " + Path);
 
             S = Parameters_Section;
+            Keys = Read_Section(S, Path);
             Total = Module1.GetPrivateProfileInt(S, "Total", 0, Path);
             for (i = 1; i <= Total; i++)
             {
                 try
                 {
-                    Parameter_Struct Param = new Parameter_Struct(Read_Key(S, "Parameter_Name", i, Path), Convert.ToUInt16(Read_Key(S, "Parameter_ID", i, Path)),
-                        Convert.ToUInt32(Read_Key(S, "Header_ID", i, Path)), Convert.ToInt32(Read_Key(S, "Parameter_Valid_Start_Range", i, Path)),
-                        Convert.ToInt32(Read_Key(S, "Parameter_Valid_End_Range", i, Path)), Convert.ToUInt16(Read_Key(S, "Start_Bit", i, Path)),
-                        Convert.ToByte(Read_Key(S, "Bit_Count", i, Path)), Convert.ToUInt32(Read_Key(S, "Multiplying", i, Path)),
-                        Convert.ToUInt32(Read_Key(S, "Divide", i, Path)), Convert.ToInt32(Read_Key(S, "Offset", i, Path)),
-                        Convert.ToUInt16(Read_Key(S, "Filter_Mask", i, Path)), Convert.ToUInt16(Read_Key(S, "Filter_Value", i, Path)),
-                        Convert.ToByte(Read_Key(S, "Type", i, Path)), Convert.ToByte(Read_Key(S, "Parameter_Flags", i, Path)),
-                        Convert.ToByte(Read_Key(S, "Accepted_OBD_ECU", i, Path)), Convert.ToByte(Read_Key(S, "Accepted_Source", i, Path)),
-                        Convert.ToUInt16(Read_Key(S, "Send_Parameter_Time_Interval", i, Path)));
-                    Param.Header_Type = (HEADER_TYPE)Convert.ToInt32(Read_Key(S, "Header_Type", i, Path));
+                    Parameter_Struct Param = new Parameter_Struct(Read_Key(Keys, "Parameter_Name", i), Convert.ToUInt16(Read_Key(Keys, "Parameter_ID", i)),
+                        Convert.ToUInt32(Read_Key(Keys, "Header_ID", i)), Convert.ToInt32(Read_Key(Keys, "Parameter_Valid_Start_Range", i)),
+                        Convert.ToInt32(Read_Key(Keys, "Parameter_Valid_End_Range", i)), Convert.ToUInt16(Read_Key(Keys, "Start_Bit", i)),
+                        Convert.ToByte(Read_Key(Keys, "Bit_Count", i)), Convert.ToUInt32(Read_Key(Keys, "Multiplying", i)),
+                        Convert.ToUInt32(Read_Key(Keys, "Divide", i)), Convert.ToInt32(Read_Key(Keys, "Offset", i)),
+                        Convert.ToUInt16(Read_Key(Keys, "Filter_Mask", i)), Convert.ToUInt16(Read_Key(Keys, "Filter_Value", i)),
+                        Convert.ToByte(Read_Key(Keys, "Type", i)), Convert.ToByte(Read_Key(Keys, "Parameter_Flags", i)),
+                        Convert.ToByte(Read_Key(Keys, "Accepted_OBD_ECU", i)), Convert.ToByte(Read_Key(Keys, "Accepted_Source", i)),
+                        Convert.ToUInt16(Read_Key(Keys, "Send_Parameter_Time_Interval", i)));
+                    Param.Header_Type = (HEADER_TYPE)Convert.ToInt32(Read_Key(Keys, "Header_Type", i));
                     Params_List.Add(Param);
                 }
                 catch (Exception) { Errors++; }
             }
 
             S = Rules_Section;
+            Keys = Read_Section(S, Path);
             Total = Module1.GetPrivateProfileInt(S, "Total", 0, Path);
             for (i = 1; i <= Total; i++)
             {
                 try
                 {
                     Rule_Struct Rule = new Rule_Struct();
-                    Rule.Rule_ID = Convert.ToUInt16(Read_Key(S, "Rule_ID", i, Path));
-                    Rule.Rule_Name = Read_Key(S, "Rule_Name", i, Path);
-                    Rule.Event_ID_When_Rule_Become_True = Convert.ToUInt16(Read_Key(S, "Event_ID_When_Rule_Become_True", i, Path));
-                    Rule.Event_ID_When_Rule_Become_False = Convert.ToUInt16(Read_Key(S, "Event_ID_When_Rule_Become_False", i, Path));
-                    Rule.Debounce_Time = Convert.ToUInt16(Read_Key(S, "Debounce_Time", i, Path));
-                    Rule.Rule_Data_Length = Convert.ToByte(Read_Key(S, "Rule_Data_Length", i, Path));
-                    Rule.Rule_Equation = Read_Key(S, "Rule_Equation", i, Path);
-                    Rule.Rule_Binary_Data_As_Text = Read_Key(S, "Rule_Binary_Data_As_Text", i, Path);
+                    Rule.Rule_ID = Convert.ToUInt16(Read_Key(Keys, "Rule_ID", i));
+                    Rule.Rule_Name = Read_Key(Keys, "Rule_Name", i);
+                    Rule.Event_ID_When_Rule_Become_True = Convert.ToUInt16(Read_Key(Keys, "Event_ID_When_Rule_Become_True", i));
+                    Rule.Event_ID_When_Rule_Become_False = Convert.ToUInt16(Read_Key(Keys, "Event_ID_When_Rule_Become_False", i));
+                    Rule.Debounce_Time = Convert.ToUInt16(Read_Key(Keys, "Debounce_Time", i));
+                    Rule.Rule_Data_Length = Convert.ToByte(Read_Key(Keys, "Rule_Data_Length", i));
+                    Rule.Rule_Equation = Read_Key(Keys, "Rule_Equation", i);
+                    Rule.Rule_Binary_Data_As_Text = Read_Key(Keys, "Rule_Binary_Data_As_Text", i);
                     Rules_List.Add(Rule);
                 }
                 catch (Exception) { Errors++; }
             }
 
             S = Histograms_Section;
+            Keys = Read_Section(S, Path);
             Total = Module1.GetPrivateProfileInt(S, "Total", 0, Path);
             for (i = 1; i <= Total; i++)
             {
                 try
                 {
                     Histogram_Parameter_Struct Histogram = new Histogram_Parameter_Struct();
-                    Histogram.Histogram_Name = Read_Key(S, "Histogram_Name", i, Path);
-                    Histogram.Histogram_ID = Convert.ToUInt16(Read_Key(S, "Histogram_ID", i, Path));
-                    Histogram.Main_Parameter_ID = Convert.ToUInt16(Read_Key(S, "Main_Parameter_ID", i, Path));
-                    Histogram.Start_Range = Convert.ToInt32(Read_Key(S, "Start_Range", i, Path));
-                    Histogram.End_Range = Convert.ToInt32(Read_Key(S, "End_Range", i, Path));
-                    Histogram.Total_Columns = Convert.ToByte(Read_Key(S, "Total_Columns", i, Path));
-                    Histogram.Time_Interval = Convert.ToUInt16(Read_Key(S, "Time_Interval", i, Path));
-                    int Total_Connected = Convert.ToInt32(Read_Key(S, "Total_Connected_Parameters", i, Path));
+                    Histogram.Histogram_Name = Read_Key(Keys, "Histogram_Name", i);
+                    Histogram.Histogram_ID = Convert.ToUInt16(Read_Key(Keys, "Histogram_ID", i));
+                    Histogram.Main_Parameter_ID = Convert.ToUInt16(Read_Key(Keys, "Main_Parameter_ID", i));
+                    Histogram.Start_Range = Convert.ToInt32(Read_Key(Keys, "Start_Range", i));
+                    Histogram.End_Range = Convert.ToInt32(Read_Key(Keys, "End_Range", i));
+                    Histogram.Total_Columns = Convert.ToByte(Read_Key(Keys, "Total_Columns", i));
+                    Histogram.Time_Interval = Convert.ToUInt16(Read_Key(Keys, "Time_Interval", i));
+                    int Total_Connected = Convert.ToInt32(Read_Key(Keys, "Total_Connected_Parameters", i));
                     for (j = 1; j <= Total_Connected; j++)
                     {
                         Simple_Parameter_Details_Struct Related = new Simple_Parameter_Details_Struct();
-                        Related.Parameter_ID = Convert.ToUInt16(Read_Key(S, "Connected_Parameter_ID_" + i, j, Path));
-                        Related.Parameter_Name = Read_Key(S, "Connected_Parameter_Name_" + i, j, Path);
-                        Related.Parameter_Type = Convert.ToByte(Read_Key(S, "Connected_Parameter_Type_" + i, j, Path));
+                        Related.Parameter_ID = Convert.ToUInt16(Read_Key(Keys, "Connected_Parameter_ID_" + i, j));
+                        Related.Parameter_Name = Read_Key(Keys, "Connected_Parameter_Name_" + i, j);
+                        Related.Parameter_Type = Convert.ToByte(Read_Key(Keys, "Connected_Parameter_Type_" + i, j));
                         Histogram.Connected_Parameters_List.Add(Related);
                     }
                     Histograms_List.Add(Histogram);
@@ -104,28 +108,29 @@ namespace IniFile
             }
 
             S = Periodic_Commands_Section;
+            Keys = Read_Section(S, Path);
             Total = Module1.GetPrivateProfileInt(S, "Total", 0, Path);
             for (i = 1; i <= Total; i++)
             {
                 try
                 {
                     Period_Cmd_Object Cmd = new Period_Cmd_Object();
-                    Cmd.ID = Convert.ToByte(Read_Key(S, "ID", i, Path));
-                    Cmd.Description = Read_Key(S, "Description", i, Path);
-                    Cmd.CAN_Header_Type = Convert.ToByte(Read_Key(S, "CAN_Header_Type", i, Path));
-                    Cmd.Can_ID_To_Send_Command = Convert.ToByte(Read_Key(S, "Can_ID_To_Send_Command", i, Path));
-                    Cmd.Header_ID = Convert.ToUInt32(Read_Key(S, "Header_ID", i, Path));
-                    Cmd.Length = Convert.ToByte(Read_Key(S, "Length", i, Path));
-                    Cmd.Time_Interval = Convert.ToUInt32(Read_Key(S, "Time_Interval", i, Path));
-                    Cmd.Data_Byte_1 = Convert.ToByte(Read_Key(S, "Data_Byte_1", i, Path));
-                    Cmd.Data_Byte_2 = Convert.ToByte(Read_Key(S, "Data_Byte_2", i, Path));
-                    Cmd.Data_Byte_3 = Convert.ToByte(Read_Key(S, "Data_Byte_3", i, Path));
-                    Cmd.Data_Byte_4 = Convert.ToByte(Read_Key(S, "Data_Byte_4", i, Path));
-                    Cmd.Data_Byte_5 = Convert.ToByte(Read_Key(S, "Data_Byte_5", i, Path));
-                    Cmd.Data_Byte_6 = Convert.ToByte(Read_Key(S, "Data_Byte_6", i, Path));
-                    Cmd.Data_Byte_7 = Convert.ToByte(Read_Key(S, "Data_Byte_7", i, Path));
-                    Cmd.Data_Byte_8 = Convert.ToByte(Read_Key(S, "Data_Byte_8", i, Path));
-                    Cmd.Dependence_Cmd_ID = Convert.ToByte(Read_Key(S, "Dependence_Cmd_ID", i, Path));
+                    Cmd.ID = Convert.ToByte(Read_Key(Keys, "ID", i));
+                    Cmd.Description = Read_Key(Keys, "Description", i);
+                    Cmd.CAN_Header_Type = Convert.ToByte(Read_Key(Keys, "CAN_Header_Type", i));
+                    Cmd.Can_ID_To_Send_Command = Convert.ToByte(Read_Key(Keys, "Can_ID_To_Send_Command", i));
+                    Cmd.Header_ID = Convert.ToUInt32(Read_Key(Keys, "Header_ID", i));
+                    Cmd.Length = Convert.ToByte(Read_Key(Keys, "Length", i));
+                    Cmd.Time_Interval = Convert.ToUInt32(Read_Key(Keys, "Time_Interval", i));
+                    Cmd.Data_Byte_1 = Convert.ToByte(Read_Key(Keys, "Data_Byte_1", i));
+                    Cmd.Data_Byte_2 = Convert.ToByte(Read_Key(Keys, "Data_Byte_2", i));
+                    Cmd.Data_Byte_3 = Convert.ToByte(Read_Key(Keys, "Data_Byte_3", i));
+                    Cmd.Data_Byte_4 = Convert.ToByte(Read_Key(Keys, "Data_Byte_4", i));
+                    Cmd.Data_Byte_5 = Convert.ToByte(Read_Key(Keys, "Data_Byte_5", i));
+                    Cmd.Data_Byte_6 = Convert.ToByte(Read_Key(Keys, "Data_Byte_6", i));
+                    Cmd.Data_Byte_7 = Convert.ToByte(Read_Key(Keys, "Data_Byte_7", i));
+                    Cmd.Data_Byte_8 = Convert.ToByte(Read_Key(Keys, "Data_Byte_8", i));
+                    Cmd.Dependence_Cmd_ID = Convert.ToByte(Read_Key(Keys, "Dependence_Cmd_ID", i));
                     Periodic_Commands_List.Add(Cmd);
                 }
                 catch (Exception) { Errors++; }
@@ -134,7 +139,7 @@ namespace IniFile
             //Global parameters are kept as the hex text of their binary record
             try
             {
-                string Hex_Data = Read_Key(Global_Parameters_Section, "Binary_Data", 0, Path);
+                string Hex_Data = Read_Key(Read_Section(Global_Parameters_Section, Path), "Binary_Data", 0);
                 List<byte> Binary_Data = new List<byte>();
                 for (i = 0; i < Hex_Data.Length; i += 2)
                     Binary_Data.Add(Convert.ToByte(Hex_Data.Substring(i, 2), 16));
@@ -145,8 +150,8 @@ namespace IniFile
             catch (Exception) { Errors++; }
 
             //The command to send is saved only when it has an Arb ID
-            S = Command_To_Send_Section;
-            if (Read_Key(S, "Arb_ID", 0, Path) == "")
+            Keys = Read_Section(Command_To_Send_Section, Path);
+            if (Read_Key(Keys, "Arb_ID", 0) == "")
             {
                 Command_To_Send = null;
             }
@@ -154,20 +159,20 @@ namespace IniFile
             {
                 try
                 {
-                    Command_To_Send.Can_Type = Convert.ToByte(Read_Key(S, "Can_Type", 0, Path));
-                    Command_To_Send.Arb_ID = Convert.ToUInt32(Read_Key(S, "Arb_ID", 0, Path));
-                    Command_To_Send.CAN_Number = Convert.ToByte(Read_Key(S, "CAN_Number", 0, Path));
-                    Command_To_Send.Length = Convert.ToByte(Read_Key(S, "Length", 0, Path));
-                    Command_To_Send.Data_Byte_1 = Convert.ToByte(Read_Key(S, "Data_Byte_1", 0, Path));
-                    Command_To_Send.Data_Byte_2 = Convert.ToByte(Read_Key(S, "Data_Byte_2", 0, Path));
-                    Command_To_Send.Data_Byte_3 = Convert.ToByte(Read_Key(S, "Data_Byte_3", 0, Path));
-                    Command_To_Send.Data_Byte_4 = Convert.ToByte(Read_Key(S, "Data_Byte_4", 0, Path));
-                    Command_To_Send.Data_Byte_5 = Convert.ToByte(Read_Key(S, "Data_Byte_5", 0, Path));
-                    Command_To_Send.Data_Byte_6 = Convert.ToByte(Read_Key(S, "Data_Byte_6", 0, Path));
-                    Command_To_Send.Data_Byte_7 = Convert.ToByte(Read_Key(S, "Data_Byte_7", 0, Path));
-                    Command_To_Send.Data_Byte_8 = Convert.ToByte(Read_Key(S, "Data_Byte_8", 0, Path));
-                    Command_To_Send.Total_Retries = Convert.ToUInt16(Read_Key(S, "Total_Retries", 0, Path));
-                    Command_To_Send.Time_Interval = Convert.ToUInt16(Read_Key(S, "Time_Interval", 0, Path));
+                    Command_To_Send.Can_Type = Convert.ToByte(Read_Key(Keys, "Can_Type", 0));
+                    Command_To_Send.Arb_ID = Convert.ToUInt32(Read_Key(Keys, "Arb_ID", 0));
+                    Command_To_Send.CAN_Number = Convert.ToByte(Read_Key(Keys, "CAN_Number", 0));
+                    Command_To_Send.Length = Convert.ToByte(Read_Key(Keys, "Length", 0));
+                    Command_To_Send.Data_Byte_1 = Convert.ToByte(Read_Key(Keys, "Data_Byte_1", 0));
+                    Command_To_Send.Data_Byte_2 = Convert.ToByte(Read_Key(Keys, "Data_Byte_2", 0));
+                    Command_To_Send.Data_Byte_3 = Convert.ToByte(Read_Key(Keys, "Data_Byte_3", 0));
+                    Command_To_Send.Data_Byte_4 = Convert.ToByte(Read_Key(Keys, "Data_Byte_4", 0));
+                    Command_To_Send.Data_Byte_5 = Convert.ToByte(Read_Key(Keys, "Data_Byte_5", 0));
+                    Command_To_Send.Data_Byte_6 = Convert.ToByte(Read_Key(Keys, "Data_Byte_6", 0));
+                    Command_To_Send.Data_Byte_7 = Convert.ToByte(Read_Key(Keys, "Data_Byte_7", 0));
+                    Command_To_Send.Data_Byte_8 = Convert.ToByte(Read_Key(Keys, "Data_Byte_8", 0));
+                    Command_To_Send.Total_Retries = Convert.ToUInt16(Read_Key(Keys, "Total_Retries", 0));
+                    Command_To_Send.Time_Interval = Convert.ToUInt16(Read_Key(Keys, "Time_Interval", 0));
                 }
                 catch (Exception) { Errors++; Command_To_Send = null; }
             }
@@ -289,7 +294,7 @@ namespace IniFile
                 Add_Key(Lines, "Time_Interval", 0, Command_To_Send.Time_Interval);
             }
 
-            File.WriteAllLines(Path, Lines.ToArray(), Encoding.Default);
+            File.WriteAllLines(Path, Lines.ToArray());
         }
         //=====================================================================
         // Key of a field, with the entry index after it (no index for the single objects)
@@ -301,11 +306,26 @@ namespace IniFile
         {
             Lines.Add(Key_Name(Field, Index) + "=" + Value);
         }
-        private string Read_Key(string Section, string Field, int Index, string Path)
+        private string Read_Key(Dictionary<string, string> Keys, string Field, int Index)
         {
-            StringBuilder Value = new StringBuilder(10000);
-            Module1.GetPrivateProfileString(Section, Key_Name(Field, Index), "", Value, 10000, Path);
-            return Value.ToString();
+            string Value;
+            return Keys.TryGetValue(Key_Name(Field, Index), out Value) ? Value : "";
+        }
+        //All the keys of a section, read at once
+        private Dictionary<string, string> Read_Section(string Section, string Path)
+        {
+            Dictionary<string, string> Keys = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            int Size = (int)new FileInfo(Path).Length;
+            byte[] Lines = new byte[Size];
+
+            Size = Module1.GetPrivateProfileSection(Section, Lines, Size, Path);
+            foreach (string Line in Encoding.Default.GetString(Lines, 0, Size).Split('\0'))
+            {
+                int Equal_Index = Line.IndexOf('=');
+                if (Equal_Index > 0 && !Keys.ContainsKey(Line.Substring(0, Equal_Index)))
+                    Keys.Add(Line.Substring(0, Equal_Index), Line.Substring(Equal_Index + 1));
+            }
+            return Keys;
         }
     }
 }
