@@ -560,6 +560,7 @@ namespace ZendaTra
                 {
                     Command_To_Send_Can_Type_ComboBox.SelectedIndex = (int)Data.Can_Type;
                     Command_To_Send_Arb_ID_Numeric.Value =(decimal)Data.Arb_ID;
+                    Command_To_Send_Can_Number_ComboBox.SelectedIndex = (int)Data.CAN_Number;
                     Command_To_Send_Length_Numeric.Value = (decimal)Data.Length;
                     Command_To_Send_Byte_1_Numeric.Value =(decimal)Data.Data_Byte_1;
                     Command_To_Send_Byte_2_Numeric.Value =(decimal)Data.Data_Byte_2;
