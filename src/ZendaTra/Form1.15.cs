@@ -250,6 +250,8 @@ namespace ZendaTra
             byte Start_Bit, Bit_Count;
             ushort BitMask, BitValue;
 
+            Parameters_Grid.EndEdit(); // a click may have begun editing the cell; its text must not overwrite the dialog's result
+
             if ((e.RowIndex != -1) && (e.ColumnIndex == 2))
             {
                 CAN_ID = 0;
