@@ -79,13 +79,15 @@ namespace MESSAGE_BUILDER
                     for (int j = 0; j < Commands_List.Count; j++)
                     {
                         int Curr_I = j + 1;
-                        Commands_List[j] = Commands_List[j].Replace("YY", (Curr_I).ToString());
+                        int Header_Length = Commands_List[j].IndexOf(",XX,YY,") + 7;
+                        string Header = Commands_List[j].Substring(0, Header_Length).Replace("YY", (Curr_I).ToString());
                         // FInal replacement
                         // is this is the last message?
                         if (j == (Commands_List.Count - 1))
-                            Commands_List[j] = Commands_List[j].Replace("XX", "1");
+                            Header = Header.Replace("XX", "1");
                         else
-                            Commands_List[j] = Commands_List[j].Replace("XX", "0");
+                            Header = Header.Replace("XX", "0");
+                        Commands_List[j] = Header + Commands_List[j].Substring(Header_Length);
 
                     }
                 }
@@ -277,13 +279,15 @@ namespace MESSAGE_BUILDER
                     for (int j = 0; j < Commands_List.Count; j++)
                     {
                         int Curr_I = j + 1;
-                        Commands_List[j] = Commands_List[j].Replace("YY", (Curr_I).ToString());
+                        int Header_Length = Commands_List[j].IndexOf(",XX,YY,") + 7;
+                        string Header = Commands_List[j].Substring(0, Header_Length).Replace("YY", (Curr_I).ToString());
                         // FInal replacement
                         // is this is the last message?
                         if (j == (Commands_List.Count - 1))
-                            Commands_List[j] = Commands_List[j].Replace("XX", "1");
+                            Header = Header.Replace("XX", "1");
                         else
-                            Commands_List[j] = Commands_List[j].Replace("XX", "0");
+                            Header = Header.Replace("XX", "0");
+                        Commands_List[j] = Header + Commands_List[j].Substring(Header_Length);
                     }
                 }
             }
@@ -689,13 +693,15 @@ namespace MESSAGE_BUILDER
                     for (int j = 0; j < Commands_List.Count; j++)
                     {
                         int Curr_I = j + 1;
-                        Commands_List[j] = Commands_List[j].Replace("YY", (Curr_I).ToString());
+                        int Header_Length = Commands_List[j].IndexOf(",XX,YY,") + 7;
+                        string Header = Commands_List[j].Substring(0, Header_Length).Replace("YY", (Curr_I).ToString());
                         // FInal replacement
                         // is this is the last message?
                         if (j == (Commands_List.Count - 1))
-                            Commands_List[j] = Commands_List[j].Replace("XX", "1");
+                            Header = Header.Replace("XX", "1");
                         else
-                            Commands_List[j] = Commands_List[j].Replace("XX", "0");
+                            Header = Header.Replace("XX", "0");
+                        Commands_List[j] = Header + Commands_List[j].Substring(Header_Length);
                     }
                 }
             }
@@ -881,13 +887,15 @@ namespace MESSAGE_BUILDER
                     for (int j = 0; j < Commands_List.Count; j++)
                     {
                         int Curr_I = j + 1;
-                        Commands_List[j] = Commands_List[j].Replace("YY", (Curr_I).ToString());
+                        int Header_Length = Commands_List[j].IndexOf(",XX,YY,") + 7;
+                        string Header = Commands_List[j].Substring(0, Header_Length).Replace("YY", (Curr_I).ToString());
                         // FInal replacement
                         // is this is the last message?
                         if (j == (Commands_List.Count - 1))
-                            Commands_List[j] = Commands_List[j].Replace("XX", "1");
+                            Header = Header.Replace("XX", "1");
                         else
-                            Commands_List[j] = Commands_List[j].Replace("XX", "0");
+                            Header = Header.Replace("XX", "0");
+                        Commands_List[j] = Header + Commands_List[j].Substring(Header_Length);
 
                     }
                 }
