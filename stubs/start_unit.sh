@@ -6,25 +6,42 @@
 # for the program's LD_PRELOAD) and the stand-in first when they are missing or older
 # than their sources. Runs until killed (TERM/INT), then stops both and removes the link.
 #
-#   stubs/start_unit.sh [--port /dev/ttyUSBn] [--build-only] [--no-unit] [stand-in options]
+#   stubs/start_unit.sh [--port /dev/ttyUSBn] [--build-only] [--no-unit] [--background] [stand-in options]
 #   stand-in options: --vin TEXT  --diag MASK  --version-file INI (default stubs/Version_Sample.ini)  --capacity N
 #   --no-unit: the line alone, nobody answering on it (the unit switched off)
+#   --background: return once built and the port is there, leaving the line and stand-in running
 #
 # With the program:
-#   stubs/start_unit.sh & LD_PRELOAD=stubs/pty_modem_shim.so xvfb-run -a mono bin/Debug/net48/ZendaTra.exe
+#   stubs/start_unit.sh --background && LD_PRELOAD=stubs/pty_modem_shim.so xvfb-run -a mono bin/Debug/net48/ZendaTra.exe
+# (plain "stubs/start_unit.sh &" works as well once the first run has built everything)
 
 STUBS=$(cd "$(dirname "$0")" && pwd)
 PORT=/dev/ttyUSB0
 BUILD_ONLY=0
 NO_UNIT=0
+BACKGROUND=0
 while [ $# -gt 0 ]; do
     case "$1" in
         --port) PORT=$2; shift 2 ;;
         --build-only) BUILD_ONLY=1; shift ;;
         --no-unit) NO_UNIT=1; shift ;;
+        --background) BACKGROUND=1; shift ;;
         *) break ;;
     esac
 done
+
+if [ "$BACKGROUND" = 1 ]; then
+    [ -L "$PORT" ] && rm -f "$PORT"
+    if [ "$NO_UNIT" = 1 ]; then set -- --no-unit "$@"; fi
+    "$0" --port "$PORT" "$@" &
+    CHILD=$!
+    while [ ! -L "$PORT" ]; do
+        kill -0 "$CHILD" 2>/dev/null || exit 1
+        sleep 0.1
+    done
+    echo "unit line $PORT running; stop it with: kill $CHILD"
+    exit 0
+fi
 
 # Build what is missing or stale
 SHIM=$STUBS/pty_modem_shim.so
