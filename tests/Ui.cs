@@ -19,13 +19,16 @@ static class Ui
     public static readonly Queue<object> Answers = new Queue<object>();
 
     static System.Windows.Forms.Timer Answer_Timer;
+    //The thread whose message loop runs the timer: xunit may run test classes on other threads
+    static Thread Answer_Thread;
 
     public static Form1 Start_Form()
     {
         Messages.Clear();
         Answers.Clear();
-        if (Answer_Timer == null)
+        if (Answer_Timer == null || Answer_Thread != Thread.CurrentThread)
         {
+            Answer_Thread = Thread.CurrentThread;
             Answer_Timer = new System.Windows.Forms.Timer { Interval = 20 };
             Answer_Timer.Tick += (s, e) => Answer_Modal_Windows();
             Answer_Timer.Start();
