@@ -50,7 +50,8 @@ if [ ! -f "$SHIM" ] || [ "$STUBS/pty_modem_shim.c" -nt "$SHIM" ]; then
 fi
 UNIT_EXE=$STUBS/UnitStandIn/bin/Debug/net48/UnitStandIn.exe
 if [ ! -f "$UNIT_EXE" ] || [ -n "$(find "$STUBS/UnitStandIn" "$STUBS/../src/GLOBAL_DEFINES" -name '*.cs*' -newer "$UNIT_EXE" -not -path '*/obj/*' -not -path '*/bin/*')" ]; then
-    dotnet build "$STUBS/UnitStandIn/UnitStandIn.csproj" -v q -nologo >&2 || exit 1
+    Build_Log=$(dotnet build "$STUBS/UnitStandIn/UnitStandIn.csproj" -v q -nologo 2>&1) || { echo "$Build_Log" >&2; exit 1; }
+    touch "$UNIT_EXE"
 fi
 [ "$BUILD_ONLY" = 1 ] && exit 0
 
