@@ -6,10 +6,11 @@
 # for the program's LD_PRELOAD) and the stand-in first when they are missing or older
 # than their sources. Runs until killed (TERM/INT), then stops both and removes the link.
 #
-#   stubs/start_unit.sh [--port /dev/ttyUSBn] [--build-only] [--no-unit] [--background] [stand-in options]
+#   stubs/start_unit.sh [--port /dev/ttyUSBn] [--build-only] [--no-unit] [--background] [--stop-on-eof] [stand-in options]
 #   stand-in options: --vin TEXT  --diag MASK  --version-file INI (default stubs/Version_Sample.ini)  --capacity N
 #   --no-unit: the line alone, nobody answering on it (the unit switched off)
 #   --background: return once built and the port is there, leaving the line and stand-in running
+#   --stop-on-eof: stop when standard input closes (for a caller, like the tests, that may die first)
 #
 # With the program:
 #   stubs/start_unit.sh --background && LD_PRELOAD=stubs/pty_modem_shim.so xvfb-run -a mono bin/Debug/net48/ZendaTra.exe
@@ -20,12 +21,14 @@ PORT=/dev/ttyUSB0
 BUILD_ONLY=0
 NO_UNIT=0
 BACKGROUND=0
+STOP_ON_EOF=0
 while [ $# -gt 0 ]; do
     case "$1" in
         --port) PORT=$2; shift 2 ;;
         --build-only) BUILD_ONLY=1; shift ;;
         --no-unit) NO_UNIT=1; shift ;;
         --background) BACKGROUND=1; shift ;;
+        --stop-on-eof) STOP_ON_EOF=1; shift ;;
         *) break ;;
     esac
 done
@@ -64,9 +67,11 @@ WORK=$(mktemp -d)
 UNIT_END=$WORK/unit_end
 SOCAT_PID=
 UNIT_PID=
+WATCH_PID=
 
 Stop() {
     trap - TERM INT HUP EXIT
+    [ -n "$WATCH_PID" ] && kill "$WATCH_PID" 2>/dev/null
     [ -n "$UNIT_PID" ] && kill "$UNIT_PID" 2>/dev/null
     [ -n "$SOCAT_PID" ] && kill "$SOCAT_PID" 2>/dev/null
     [ -n "$UNIT_PID" ] && wait "$UNIT_PID" 2>/dev/null
@@ -76,6 +81,11 @@ Stop() {
     exit "${STATUS:-0}"
 }
 trap Stop TERM INT HUP EXIT
+if [ "$STOP_ON_EOF" = 1 ]; then
+    exec 3<&0
+    (cat <&3 >/dev/null; kill -TERM $$) &
+    WATCH_PID=$!
+fi
 
 rm -f "$PORT"
 socat pty,raw,echo=0,link="$PORT" pty,raw,echo=0,link="$UNIT_END" &

@@ -29,12 +29,13 @@ public class UnitFixture : IDisposable
     {
         Port = Free_Port_Name();
         string Start_Script = Path.Combine(Project_Root(), "stubs", "start_unit.sh");
-        var Arguments = new[] { Start_Script, "--port", Port }.Concat(Options).Select(a => "\"" + a.Replace("\"", "\\\"") + "\"");
+        var Arguments = new[] { Start_Script, "--port", Port, "--stop-on-eof" }.Concat(Options).Select(a => "\"" + a.Replace("\"", "\\\"") + "\"");
         Script = new Process
         {
             StartInfo = new ProcessStartInfo("sh", string.Join(" ", Arguments))
             {
                 UseShellExecute = false,
+                RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             }
@@ -58,11 +59,12 @@ public class UnitFixture : IDisposable
             return Output.Any(Line => Line.Contains(Text));
     }
 
+    //Closing the script's input stops it (as it does when the test host dies first)
     public void Dispose()
     {
-        if (!Script.HasExited)
+        Script.StandardInput.Close();
+        if (!Script.WaitForExit(10000))
             Process.Start("kill", "-TERM " + Script.Id).WaitForExit();
-        Script.WaitForExit(10000);
     }
 
     //A /dev/ttyUSB name nobody uses, different for test runs side by side
