@@ -5,7 +5,7 @@ public class GlobalSettingsPageTests
 {
     //Job 14: every global setting goes onto the Global Settings page and comes back from it unchanged
     [Fact]
-    public void Global_Settings_Page_Shows_And_Returns_Every_Field()
+    public void Global_Settings_Page_Shows_And_Returns_Every_Field() => Ui.Run(() =>
     {
         var Sent = new Global_Params_Struct
         {
@@ -34,5 +34,5 @@ public class GlobalSettingsPageTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }

@@ -47,7 +47,7 @@ public class OfflineFilesTests
 
     //Job 5: the commands file holds the banners, the global settings and each table's rows as their commands
     [Fact]
-    public void Server_Commands_File_Holds_Every_Table_Row()
+    public void Server_Commands_File_Holds_Every_Table_Row() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -72,11 +72,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 5, GENERIC link and empty tables: the general commands in the GENERIC wrapping and no table sections
     [Fact]
-    public void Server_Commands_File_For_Empty_Tables_On_Generic_Link()
+    public void Server_Commands_File_For_Empty_Tables_On_Generic_Link() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -93,11 +93,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 6: a Zaltazo log (dash hex, base64 and text payloads, escapes, other lines) fills the four event tabs
     [Fact]
-    public void Zaltazo_Events_Log_Fills_The_Event_Tabs()
+    public void Zaltazo_Events_Log_Fills_The_Event_Tabs() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -134,11 +134,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 6: the link type picks the log format: GENERIC comma lines are read on the GENERIC link and are no data on ZALTAZO
     [Fact]
-    public void Generic_Events_Log_Is_Read_By_The_Selected_Link_Type()
+    public void Generic_Events_Log_Is_Read_By_The_Selected_Link_Type() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -159,11 +159,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 23: the four Save buttons write what they show and do nothing on an empty grid; the Clear buttons empty their grid after Yes only
     [Fact]
-    public void Event_Histories_Save_To_Files_And_Clear_After_Confirmation()
+    public void Event_Histories_Save_To_Files_And_Clear_After_Confirmation() => Ui.Run(() =>
     {
         var Saves = new[] { "Save_Rules_Events_History_Button_Click", "Save_Parameters_Events_History_Button_Click", "Save_Histograms_Events_History_Button_Click", "Save_Fault_Codes_History_Button_Click" };
         var Clears = new[] { "Clear_Rules_Events_History_Button_Click", "Clear_Parameters_Events_History_Button_Click", "Clear_Histograms_Events_History_Button_Click", "Clear_Fault_Codes_History_Button_Click" };
@@ -223,11 +223,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 24: Help > About shows the version box; File > Exit ends the program
     [Fact]
-    public void About_Shows_The_Version_And_Exit_Closes_The_Window()
+    public void About_Shows_The_Version_And_Exit_Closes_The_Window() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -244,11 +244,11 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 25: the test-data fills fill the parameters, rules, histograms and commands tables and the histograms events panel
     [Fact]
-    public void Test_Data_Fills_Fill_Their_Tables_And_Panel()
+    public void Test_Data_Fills_Fill_Their_Tables_And_Panel() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -273,5 +273,5 @@ public class OfflineFilesTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }

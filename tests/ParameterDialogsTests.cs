@@ -16,7 +16,7 @@ public class ParameterDialogsTests
     }
 
     [Fact]
-    public void Built_Header_ID_Reaches_The_Row()
+    public void Built_Header_ID_Reaches_The_Row() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -36,10 +36,10 @@ public class ParameterDialogsTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     [Fact]
-    public void Filter_Mask_And_Value_Reach_The_Row()
+    public void Filter_Mask_And_Value_Reach_The_Row() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -57,5 +57,5 @@ public class ParameterDialogsTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }

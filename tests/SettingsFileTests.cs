@@ -24,7 +24,7 @@ public class SettingsFileTests
 
     //Jobs 3 and 4: fill everything, File > Save As, start again, File > Open Settings File
     [Fact]
-    public void Save_As_Then_Open_Brings_Back_Every_Grid_And_Setting()
+    public void Save_As_Then_Open_Brings_Back_Every_Grid_And_Setting() => Ui.Run(() =>
     {
         var Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ZendaTra_Settings_Test.Ini");
         File.Delete(Path);
@@ -63,11 +63,11 @@ public class SettingsFileTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //A broken entry is skipped and counted, the rest loads
     [Fact]
-    public void Broken_Entry_Counts_One_Error()
+    public void Broken_Entry_Counts_One_Error() => Ui.Run(() =>
     {
         var Path = System.IO.Path.GetTempFileName();
         var Settings = new IniFile.APPLICATION_SETTINGS();
@@ -84,11 +84,11 @@ public class SettingsFileTests
         Assert.Equal(1, Settings.Load_Application_Settings(ref Params, ref Rules, ref Histograms, ref Commands, ref Globals, ref Command, Path));
         Assert.Single(Params);
         File.Delete(Path);
-    }
+    });
 
     //Module1's managed INI readers keep the Windows contracts their callers rely on
     [Fact]
-    public void Ini_Readers_Read_Names_Strings_Ints_And_Sections()
+    public void Ini_Readers_Read_Names_Strings_Ints_And_Sections() => Ui.Run(() =>
     {
         var Path = System.IO.Path.GetTempFileName();
         File.WriteAllText(Path, "[V1.02]\nBlocks = 0A0B\nHardwareID=42\n1=FF\n[Other]\nx=y\n");
@@ -105,5 +105,5 @@ public class SettingsFileTests
         Size = Module1.GetPrivateProfileSection("V1.02", Buffer, 100, Path);
         Assert.Equal("Blocks=0A0B\0HardwareID=42\01=FF\0", Encoding.Default.GetString(Buffer, 0, Size));
         File.Delete(Path);
-    }
+    });
 }

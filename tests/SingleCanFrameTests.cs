@@ -6,7 +6,7 @@ public class SingleCanFrameTests
 {
     //Job 15: the Canbus Commands values show as a server command, and the button queues the plain command
     [Fact]
-    public void Preview_Shows_Server_Command_And_Button_Queues_The_Command()
+    public void Preview_Shows_Server_Command_And_Button_Queues_The_Command() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -30,5 +30,5 @@ public class SingleCanFrameTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }

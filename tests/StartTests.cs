@@ -6,7 +6,7 @@ public class StartTests
 {
     //Job 1: the main window opens as Program starts it, with the serial ports listed and the default selections
     [Fact]
-    public void Main_Window_Lists_Ports_And_Selects_Defaults()
+    public void Main_Window_Lists_Ports_And_Selects_Defaults() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -24,5 +24,5 @@ public class StartTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }

@@ -19,16 +19,42 @@ static class Ui
     public static readonly Queue<object> Answers = new Queue<object>();
 
     static System.Windows.Forms.Timer Answer_Timer;
-    //The thread whose message loop runs the timer: xunit may run test classes on other threads
-    static Thread Answer_Thread;
+
+    //All tests run on this one thread: Mono's WinForms crashes when forms live on several threads
+    static readonly System.Collections.Concurrent.BlockingCollection<Action> Ui_Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+    static readonly Thread Ui_Thread = Start_Ui_Thread();
+
+    static Thread Start_Ui_Thread()
+    {
+        var Worker = new Thread(() => { foreach (var Work in Ui_Work.GetConsumingEnumerable()) Work(); }) { IsBackground = true };
+        Worker.SetApartmentState(ApartmentState.STA);
+        Worker.Start();
+        return Worker;
+    }
+
+    //Runs a test's body on the UI thread and rethrows what it threw
+    public static void Run(Action Body)
+    {
+        System.Runtime.ExceptionServices.ExceptionDispatchInfo Error = null;
+        using (var Done = new ManualResetEventSlim())
+        {
+            Ui_Work.Add(() =>
+            {
+                try { Body(); }
+                catch (Exception Ex) { Error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(Ex); }
+                finally { Done.Set(); }
+            });
+            Done.Wait();
+        }
+        Error?.Throw();
+    }
 
     public static Form1 Start_Form()
     {
         Messages.Clear();
         Answers.Clear();
-        if (Answer_Timer == null || Answer_Thread != Thread.CurrentThread)
+        if (Answer_Timer == null)
         {
-            Answer_Thread = Thread.CurrentThread;
             Answer_Timer = new System.Windows.Forms.Timer { Interval = 20 };
             Answer_Timer.Tick += (s, e) => Answer_Modal_Windows();
             Answer_Timer.Start();

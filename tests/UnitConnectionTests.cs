@@ -22,7 +22,7 @@ public class UnitConnectionTests : IClassFixture<UnitFixture>
     }
 
     [Fact]
-    public void Connect_Shows_The_Unit_Versions_And_Disconnect_Closes_In_Both_Link_Types()
+    public void Connect_Shows_The_Unit_Versions_And_Disconnect_Closes_In_Both_Link_Types() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -49,10 +49,10 @@ public class UnitConnectionTests : IClassFixture<UnitFixture>
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     [Fact]
-    public void Connect_With_No_Unit_Answering_Ends_In_The_Reconnect_Message()
+    public void Connect_With_No_Unit_Answering_Ends_In_The_Reconnect_Message() => Ui.Run(() =>
     {
         using (var Line = UnitFixture.With("--no-unit"))
         {
@@ -70,5 +70,5 @@ public class UnitConnectionTests : IClassFixture<UnitFixture>
                 Ui.Close(Form);
             }
         }
-    }
+    });
 }
