@@ -106,6 +106,18 @@ namespace CAN_Engine_Processor
         {
             return this.Value.ToString();
         }
+        public override string Get_Binary_Data()
+        {
+            string MyResult = "";
+            uint Magnitude = (uint)Math.Abs((long)this.Value);
+            int Total_Bytes = (Magnitude > 0xFFFF) ? 4 : ((Magnitude > 0xFF) ? 2 : 1);
+            MyResult += Convert.ToChar(((this.Value < 0) ? 18 : 15) + (Total_Bytes / 2));   // Code for unsigned / signed byte, word or dword value
+            for (int i = Total_Bytes - 1; i >= 0; i--)
+            {
+                MyResult += Convert.ToChar((Magnitude >> (8 * i)) & 255);
+            }
+            return MyResult;
+        }
     }
 
     class CAN_Engine_CAN_Parameter : CAN_Engine_Base_Object
