@@ -661,7 +661,7 @@ namespace ZendaTra
                 return false;
             }
 
-            uint Range_Need_Per_Each_Column = (uint)((End_Range - Start_Range + 1) / Total_Columns);
+            uint Range_Need_Per_Each_Column = (uint)(((long)End_Range - Start_Range + 1) / Total_Columns);
             if (Range_Need_Per_Each_Column < 1)
             {
                 return false;

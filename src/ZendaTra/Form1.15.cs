@@ -33,7 +33,7 @@ namespace ZendaTra
                 if (Total_Columns >= 2)
                 {
 
-                    Result = (uint)((End_Value - Start_Value + 1) / Total_Columns);
+                    Result = (uint)(((long)End_Value - Start_Value + 1) / Total_Columns);
                     if (Result > 0)
                     {
                         One_Column_Range_Result.ForeColor = Color.Blue;
