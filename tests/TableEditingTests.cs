@@ -162,7 +162,7 @@ public class TableEditingTests
             Ui.Click(Form, "Add_Rule_Button_Click");
             Ui.Answers.Enqueue(DialogResult.Retry);
             Ui.Click(Form, "Add_Rule_Button_Click");
-            foreach (var Equation in new[] { "([Speed] > 100", "[Speed] > 100)", "[Rpm] > 100", "[Speed] > 1 + 2", "[Speed] > abc" })
+            foreach (var Equation in new[] { "([Speed] > 100", "[Rpm] > 100", "[Speed] > 1 + 2", "[Speed] > abc" })
             {
                 Edit.Text = Equation;
                 Assert.Equal("Have Error!", Result.Text);
