@@ -37,7 +37,7 @@ public class TableEditingTests
 
     //Job 7: add, edit (scaling factor becomes multiply/divide), right-click add, remove with and without the question
     [Fact]
-    public void Parameters_Table_Add_Edit_Remove()
+    public void Parameters_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -83,11 +83,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 7, 8 and 10 limits: a full table refuses another row
     [Fact]
-    public void Full_Tables_Refuse_Another_Row()
+    public void Full_Tables_Refuse_Another_Row() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -108,11 +108,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 8: the equation built with the list and the buttons compiles into the grid; Start Edit Rule changes it; Remove Rule
     [Fact]
-    public void Rules_Table_Add_Edit_Remove()
+    public void Rules_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -147,11 +147,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 8: malformed equations give the code's error and can't be saved; empty ones neither
     [Fact]
-    public void Malformed_Rule_Shows_Error_And_Is_Not_Added()
+    public void Malformed_Rule_Shows_Error_And_Is_Not_Added() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -177,11 +177,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 8: numbers compile to the operand codes the load path reads back (byte, word, dword; unsigned and signed)
     [Fact]
-    public void Rule_Numbers_Compile_To_What_The_Load_Path_Reads()
+    public void Rule_Numbers_Compile_To_What_The_Load_Path_Reads() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -205,11 +205,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 9: add with main and related parameters picked in the dialog, the column range label, edit, remove
     [Fact]
-    public void Histograms_Table_Add_Edit_Remove()
+    public void Histograms_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -251,11 +251,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 9: Check_If_Histogram_GUI_Data_Is_Valid refuses each missing or wrong field; the range label holds a full-width range
     [Fact]
-    public void Histogram_Checks_Refuse_Wrong_Data()
+    public void Histogram_Checks_Refuse_Wrong_Data() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -298,11 +298,11 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 
     //Job 10: add, edit cells (valid and invalid), remove
     [Fact]
-    public void Periodic_Commands_Table_Add_Edit_Remove()
+    public void Periodic_Commands_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
         var Form = Ui.Start_Form();
         try
@@ -344,5 +344,5 @@ public class TableEditingTests
         {
             Ui.Close(Form);
         }
-    }
+    });
 }
