@@ -103,6 +103,9 @@ namespace UnitStandIn
         static readonly byte[] Software_Version = { 3, 8 };
         static readonly byte[] Hardware_Version = { 2, 1 };
         const int ACK_WAIT_MS = 3000;
+        // The program under Mono reads nothing while a message box it opened from its timer is up (after
+        // a command's success message, say), so the wait for its ACK of a message lasts as long as a person may take
+        const int PROGRAM_ACK_WAIT_MS = 30000;
 
         // Options
         string Port_Name;
@@ -389,7 +392,7 @@ namespace UnitStandIn
         // Waits for the program's ACK of the message just sent; a command coming instead is kept for later
         bool Wait_For_Ack()
         {
-            DateTime Deadline = DateTime.Now.AddMilliseconds(ACK_WAIT_MS);
+            DateTime Deadline = DateTime.Now.AddMilliseconds(PROGRAM_ACK_WAIT_MS);
             while (true)
             {
                 int Wait = Math.Max(0, (int)(Deadline - DateTime.Now).TotalMilliseconds);
