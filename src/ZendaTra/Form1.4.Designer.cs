@@ -26,7 +26,7 @@ namespace ZendaTra
             string Param_Name = "";
             int Cell_Index;
 
-            Rule_Struct Loaded_Rule = null;
+            Rule_Struct Loaded_Rule = new Rule_Struct();
 
             List<string> Rule_Commands;
 
@@ -464,7 +464,7 @@ namespace ZendaTra
             ToolStripMenuItem Menu_Item = (ToolStripMenuItem)sender;
             
             byte Command_Number;
-            Period_Cmd_Object Loaded_Command = null;
+            Period_Cmd_Object Loaded_Command = new Period_Cmd_Object();
 
             List<string> Rule_Commands;
 
