@@ -156,19 +156,19 @@ namespace PARAMETERS
                     Temp_Param.Type = (byte)Combo_Cell.Items.IndexOf(Combo_Cell.Value);
                 }
                 Temp_Param.Parameter_Flags = 0;
-                if ((Boolean)Param_In_Grid.Cells[14].FormattedValue)
+                if (Convert.ToBoolean(Param_In_Grid.Cells[14].FormattedValue))
                 { Temp_Param.Parameter_Flags = Convert.ToByte(Temp_Param.Parameter_Flags | 128); }
 
-                if ((Boolean)Param_In_Grid.Cells[15].FormattedValue)
+                if (Convert.ToBoolean(Param_In_Grid.Cells[15].FormattedValue))
                 { Temp_Param.Parameter_Flags = Convert.ToByte(Temp_Param.Parameter_Flags | 64); }
 
-                if ((Boolean)Param_In_Grid.Cells[16].FormattedValue)
+                if (Convert.ToBoolean(Param_In_Grid.Cells[16].FormattedValue))
                 { Temp_Param.Parameter_Flags = Convert.ToByte(Temp_Param.Parameter_Flags | 32); }
 
-                if ((Boolean)Param_In_Grid.Cells[17].FormattedValue)
+                if (Convert.ToBoolean(Param_In_Grid.Cells[17].FormattedValue))
                 { Temp_Param.Parameter_Flags = Convert.ToByte(Temp_Param.Parameter_Flags | 16); }
 
-                if ((Boolean)Param_In_Grid.Cells[18].FormattedValue)
+                if (Convert.ToBoolean(Param_In_Grid.Cells[18].FormattedValue))
                 { Temp_Param.Parameter_Flags = Convert.ToByte(Temp_Param.Parameter_Flags | 8); }
 
                 Combo_Cell = (DataGridViewComboBoxCell)Param_In_Grid.Cells[19];
