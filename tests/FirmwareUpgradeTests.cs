@@ -26,9 +26,7 @@ public class FirmwareUpgradeTests : IClassFixture<UnitFixture>
         var Form = Ui.Start_Form();
         try
         {
-            Ui.Get<ComboBox>(Form, "ComComboBox").SelectedItem = Unit.Port;
-            Ui.Click(Form, "ConnectButton_Click");
-            Assert.True(Ui.Pump_Until(() => Ui.Messages.Contains("The Device Is Connected")));
+            Unit.Connect(Form);
 
             Ui.Answers.Enqueue(Version_File);
             Ui.Click(Form, "Open_Version_File_Button_Click");

@@ -13,12 +13,6 @@ public class LiveEventsTests : IClassFixture<UnitFixture>
         this.Unit = Unit;
     }
 
-    static void Send(Form1 Form, string Handler, string Success)
-    {
-        Ui.Click(Form, Handler);
-        Assert.True(Ui.Pump_Until(() => Ui.Messages.Contains(Success)), Handler);
-    }
-
     static DataGridViewRow Row_Of(DataGridView Grid, string ID, bool Last = false)
     {
         var Rows = Grid.Rows.Cast<DataGridViewRow>().Where(Row => (string)Row.Cells[0].Value == ID);
@@ -39,10 +33,8 @@ public class LiveEventsTests : IClassFixture<UnitFixture>
         var Form = Ui.Start_Form();
         try
         {
-            Ui.Get<ComboBox>(Form, "ComComboBox").SelectedItem = Unit.Port;
-            Ui.Get<ComboBox>(Form, "Star_Link_Type_Combo").SelectedIndex = 1;
             Ui.Get<CheckBox>(Form, "Send_Data_Binary_CheckBox").Checked = false;
-            Send(Form, "ConnectButton_Click", "The Device Is Connected");
+            Unit.Connect(Form, 1);
 
             //The test parameters (four per PID), with PID 1 made "Event On Appearance", PID 2 "Event On No Appearance"
             //and PID 3 valid from 1000 to 1000 (its values 1000 + round); the test rules and histograms
@@ -57,13 +49,13 @@ public class LiveEventsTests : IClassFixture<UnitFixture>
                     Params[3, Row].Value = Params[4, Row].Value = "1000";
             }
             Ui.Call(Form, "On_Params_Grid_End_Edit", Params, new DataGridViewCellEventArgs(13, 7));
-            Send(Form, "Send_Params_Button_Click", "Succsessfully Finished To Send Parameters.");
+            Ui.Click_Until(Form, "Send_Params_Button_Click", "Succsessfully Finished To Send Parameters.");
             Ui.Click(Form, "Fill_Rules_For_Debug");
-            Send(Form, "Send_Rules_Button_Click", "Succsessfully Finished To Send Rules.");
+            Ui.Click_Until(Form, "Send_Rules_Button_Click", "Succsessfully Finished To Send Rules.");
             Ui.Click(Form, "Fill_Histograms_For_Debug");
-            Send(Form, "Send_Histograms_Button_Click", "Succsessfully Finished To Send Histograms.");
+            Ui.Click_Until(Form, "Send_Histograms_Button_Click", "Succsessfully Finished To Send Histograms.");
             Ui.Get<NumericUpDown>(Form, "DashBoard_Report_Time_Diff").Value = 1;
-            Send(Form, "Start_Dash_Board_Button_Click", "Succsessfully Send Start Dashboard Command.");
+            Ui.Click_Until(Form, "Start_Dash_Board_Button_Click", "Succsessfully Send Start Dashboard Command.");
 
             //Until round 3 ends with the DTC row data: fault codes of each layout, then the row data line
             var Faults = Ui.Get<DataGridView>(Form, "Fault_Codes_Grid");

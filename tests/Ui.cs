@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 using ZendaTra;
 
 static class Ui
@@ -124,6 +125,14 @@ static class Ui
     public static void Click(object Target, string Handler)
     {
         Call(Target, Handler, null, EventArgs.Empty);
+    }
+
+    //Clicks a handler and waits for the message box that ends its command
+    public static void Click_Until(object Target, string Handler, string Message)
+    {
+        Messages.Clear();
+        Click(Target, Handler);
+        Assert.True(Pump_Until(() => Messages.Contains(Message)), Handler + ": " + string.Join(" | ", Messages));
     }
 
     public static object Get(object Target, string Field)

@@ -6,13 +6,6 @@ using ZendaTra;
 //Jobs 19-21: the diagnostic and VIN dialogs of the Help menu and the Fault Codes tab, over the serial line to the unit stand-in
 public class UnitDiagnosticsTests
 {
-    static void Connect(Form1 Form, string Port)
-    {
-        Ui.Get<ComboBox>(Form, "ComComboBox").SelectedItem = Port;
-        Ui.Click(Form, "ConnectButton_Click");
-        Assert.True(Ui.Pump_Until(() => Ui.Messages.Contains("The Device Is Connected")));
-    }
-
     //The program shows these dialogs modeless: the one up once it shows
     static T Shown<T>() where T : Form
     {
@@ -37,7 +30,7 @@ public class UnitDiagnosticsTests
             var Form = Ui.Start_Form();
             try
             {
-                Connect(Form, Unit.Port);
+                Unit.Connect(Form);
                 Ui.Click(Form, "Get_Diagnostic_From_Device_Button_Click");
                 var Dialog = Shown<Diagnostic_Dlg>();
                 var Pictures = new[] { "Can_1_Pic", "Can_2_Pic", "J1708_Pic", "OBD_Can_Pic", "OBD_Kline_Pic", "OBD_Kwp_Pic", "Can_1_Errors_Pic", "Can_2_Errors_Pic" };
@@ -65,7 +58,7 @@ public class UnitDiagnosticsTests
             var Form = Ui.Start_Form();
             try
             {
-                Connect(Form, Unit.Port);
+                Unit.Connect(Form);
                 Ui.Click(Form, "Get_VIN_Number_Button_Click");
                 var Dialog = Shown<VINDlg>();
                 Assert.Equal("WZT9TESTVIN000420", Ui.Get<Label>(Dialog, "Result_Label").Text);
@@ -89,7 +82,7 @@ public class UnitDiagnosticsTests
             var Form = Ui.Start_Form();
             try
             {
-                Connect(Form, Unit.Port);
+                Unit.Connect(Form);
                 var Grid = Ui.Get<DataGridView>(Form, "Fault_Codes_Grid");
                 Ui.Click(Form, "Get_Exist_Fault_Codes_Button_Click");
                 Assert.True(Ui.Pump_Until(() => Grid.RowCount == 6));

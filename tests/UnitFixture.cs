@@ -52,6 +52,14 @@ public class UnitFixture : IDisposable
             throw new InvalidOperationException("The unit line did not start:\n" + string.Join("\n", Output));
     }
 
+    //Picks this line in the port combo and the link type (0 ZALTAZO, 1 GENERIC), and connects
+    public void Connect(ZendaTra.Form1 Form, int Link_Type = 0)
+    {
+        Ui.Get<System.Windows.Forms.ComboBox>(Form, "ComComboBox").SelectedItem = Port;
+        Ui.Get<System.Windows.Forms.ComboBox>(Form, "Star_Link_Type_Combo").SelectedIndex = Link_Type;
+        Ui.Click_Until(Form, "ConnectButton_Click", "The Device Is Connected");
+    }
+
     //True when a printed line holds the text
     public bool Has_Output(string Text)
     {

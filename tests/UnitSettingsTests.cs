@@ -14,23 +14,6 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
         this.Unit = Unit;
     }
 
-    static Form1 Start_Connected(string Port)
-    {
-        var Form = Ui.Start_Form();
-        Ui.Get<ComboBox>(Form, "ComComboBox").SelectedItem = Port;
-        Ui.Click(Form, "ConnectButton_Click");
-        Assert.True(Ui.Pump_Until(() => Ui.Messages.Contains("The Device Is Connected")));
-        return Form;
-    }
-
-    //Clicks a button's handler and waits for the message box that ends its command
-    static void Click_Until(Form1 Form, string Handler, string Message)
-    {
-        Ui.Messages.Clear();
-        Ui.Click(Form, Handler);
-        Assert.True(Ui.Pump_Until(() => Ui.Messages.Contains(Message)), Handler + ": " + string.Join(" | ", Ui.Messages));
-    }
-
     static void Assert_Page_Shows(Form1 Form, Global_Params_Struct Expected)
     {
         var Shown = Ui.Call(Form, "Get_Global_Parameters_Object_From_GUI");
@@ -56,22 +39,23 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
             Minimal_Time_Before_Sending_CAN_Disconnection_Event = 250, Delay_Time_Between_OBD_Cycles = 9,
             OBD_ECU_Address_Options = 1, Max_Time_To_Search_For_Scanner_Connection = 255
         };
-        var Form = Start_Connected(Unit.Port);
+        var Form = Ui.Start_Form();
+        Unit.Connect(Form);
         try
         {
             Ui.Get<TabControl>(Form, "tabControl1").SelectedIndex = 4;
             Ui.Call(Form, "Set_Global_Parameters_Values_On_Gui_From_Object", Sent);
-            Click_Until(Form, "Send_Global_Parameters_Click", "Succsessfully Finished To Send Global Parameters.");
+            Ui.Click_Until(Form, "Send_Global_Parameters_Click", "Succsessfully Finished To Send Global Parameters.");
 
             Ui.Get<NumericUpDown>(Form, "Config_ID_Numeric").Value = 3003;
             Ui.Get<ComboBox>(Form, "CAN_1_Regular_BaudRate_ComboBox").SelectedIndex = 1;
             Ui.Get<CheckBox>(Form, "Process_CAN_Ign_Off_CAN1_CheckBox").Checked = true;
-            Click_Until(Form, "Load_Global_Parameters_Click", "Succsessfully Finished To Load Global Parameters From Device.");
+            Ui.Click_Until(Form, "Load_Global_Parameters_Click", "Succsessfully Finished To Load Global Parameters From Device.");
             Assert_Page_Shows(Form, Sent);
 
             Ui.Answers.Enqueue(DialogResult.Yes);
-            Click_Until(Form, "Set_Globals_Params_To_Defult_Click", "Succsessfully Finished To Set Global Parameters To There Defaults.");
-            Click_Until(Form, "Load_Global_Parameters_Click", "Succsessfully Finished To Load Global Parameters From Device.");
+            Ui.Click_Until(Form, "Set_Globals_Params_To_Defult_Click", "Succsessfully Finished To Set Global Parameters To There Defaults.");
+            Ui.Click_Until(Form, "Load_Global_Parameters_Click", "Succsessfully Finished To Load Global Parameters From Device.");
             Assert_Page_Shows(Form, new Global_Params_Struct());
             Assert.True(Unit.Has_Output("global parameters set to defaults"));
         }
@@ -86,17 +70,18 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
     [Fact]
     public void Start_Dashboard_Succeeds_Once_The_Unit_Has_Parameters_And_Events_Arrive() => Ui.Run(() =>
     {
-        var Form = Start_Connected(Unit.Port);
+        var Form = Ui.Start_Form();
+        Unit.Connect(Form);
         try
         {
             Ui.Get<NumericUpDown>(Form, "DashBoard_Report_Total_Time").Value = 2;
             Ui.Get<NumericUpDown>(Form, "DashBoard_Report_Time_Diff").Value = 1;
-            Click_Until(Form, "Start_Dash_Board_Button_Click", "Have No Dashboard Parameters Inside Unit.");
+            Ui.Click_Until(Form, "Start_Dash_Board_Button_Click", "Have No Dashboard Parameters Inside Unit.");
 
             Ui.Call(Form, "Add_Parameters_To_Grid", new System.Collections.Generic.List<Parameter_Struct>
                 { new Parameter_Struct("Engine Speed", 0x190, 0x0CF00400, 0, 8000, 24, 16, 1, 8, 0, 0, 0, 0, 0, 0, 0, 10) });
-            Click_Until(Form, "Send_Params_Button_Click", "Succsessfully Finished To Send Parameters.");
-            Click_Until(Form, "Start_Dash_Board_Button_Click", "Succsessfully Send Start Dashboard Command.");
+            Ui.Click_Until(Form, "Send_Params_Button_Click", "Succsessfully Finished To Send Parameters.");
+            Ui.Click_Until(Form, "Start_Dash_Board_Button_Click", "Succsessfully Send Start Dashboard Command.");
             Assert.True(Unit.Has_Output("dashboard report for 2 s, every 1 s"));
             var Events = Ui.Get<DataGridView>(Form, "Parameters_Events_Grid");
             Assert.True(Ui.Pump_Until(() => Events.Rows.Count > 0));
@@ -112,10 +97,11 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
     [Fact]
     public void Reset_To_Unit_Succeeds_On_The_Raw_Ack() => Ui.Run(() =>
     {
-        var Form = Start_Connected(Unit.Port);
+        var Form = Ui.Start_Form();
+        Unit.Connect(Form);
         try
         {
-            Click_Until(Form, "Do_Reset_Button_Click", "Succsessfully Finished To Preform Reset To Device.");
+            Ui.Click_Until(Form, "Do_Reset_Button_Click", "Succsessfully Finished To Preform Reset To Device.");
             Assert.True(Unit.Has_Output("-> ACK frame <FF FF FF> (reset)"));
             Assert.Equal("The Unit Is Connected", Ui.Get<ToolStripStatusLabel>(Form, "Status_Label").Text);
         }
