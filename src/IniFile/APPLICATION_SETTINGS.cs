@@ -140,10 +140,8 @@ namespace IniFile
             try
             {
                 string Hex_Data = Read_Key(Read_Section(Global_Parameters_Section, Path), "Binary_Data", 0);
-                List<byte> Binary_Data = new List<byte>();
-                for (i = 0; i < Hex_Data.Length; i += 2)
-                    Binary_Data.Add(Convert.ToByte(Hex_Data.Substring(i, 2), 16));
-                if (Binary_Data.Count != Global_Params.Get_Params_As_Binary_List().Count)
+                List<byte> Binary_Data = INCOMING_MESSAGE_PARSER.Message_Parser_Class.Get_Binary_Data_List(Hex_Data);
+                if (Binary_Data.Count * 2 != Hex_Data.Length || Binary_Data.Count != Global_Params.Get_Params_As_Binary_List().Count)
                     throw new FormatException();
                 Global_Params.Update_Params_Values(Binary_Data);
             }
