@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,6 +26,12 @@ public class SingleCanFrameTests
             var Bytes = new char[] { '\x1D', '\x01', '\x00', '\x18', '\xFE', '\xF1', '\x00', '\x08', '\x11', '\x00', '\x00', '\x00',
                                      '\x00', '\x00', '\x00', '\xA2', '\x00', '\x03', '\x01', '\xF4' };
             Assert.Equal(new List<string> { "0,301,1,1,1," + new string(Bytes) }, Ui.Get<List<string>>(Form, "Commands_List"));
+
+            //Header ID 0 is no command: the handler's own message, and nothing queued
+            Ui.Get<NumericUpDown>(Form, "Command_To_Send_Arb_ID_Numeric").Value = 0;
+            Ui.Click(Form, "Command_To_Send_Start_Sending_Button_Click");
+            Assert.Equal("Invalid Command Data, Can't Send Command.", Ui.Messages.Last());
+            Assert.Empty(Ui.Get<List<string>>(Form, "Commands_List"));
         }
         finally
         {

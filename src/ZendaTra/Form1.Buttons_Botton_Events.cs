@@ -309,7 +309,12 @@ namespace ZendaTra
         {
             Reset_Communication_Variabels();
 
-            Commands_List.Add(Message_Builder.Prepare_Start_To_Send_Message_Command(Get_Command_To_Send_Details_From_GUI(), Send_Data_Binary_CheckBox.Checked, 0, Utils.Convert_Boolean_To_Byte(Star_Link_Type_Combo.SelectedIndex == 0) != 0, false));
+            GLOBAL_STRUCTS.Command_To_Send_Details_Object CommandDetails = Get_Command_To_Send_Details_From_GUI();
+
+            if (CommandDetails != null)
+            {
+                Commands_List.Add(Message_Builder.Prepare_Start_To_Send_Message_Command(CommandDetails, Send_Data_Binary_CheckBox.Checked, 0, Utils.Convert_Boolean_To_Byte(Star_Link_Type_Combo.SelectedIndex == 0) != 0, false));
+            }
 
             if ((Commands_List != null) && (Commands_List.Count > 0))
             {
