@@ -44,6 +44,7 @@ public class ParameterDialogsTests
         var Form = Ui.Start_Form();
         try
         {
+            Ui.Click(Form, "Fill_Params_For_Debug");
             var Grid = Double_Click_And_Answer(Form, 11, Dialog =>
             {
                 Ui.Get<NumericUpDown>(Dialog, "Bit_Mask_Numeric").Value = 0xFF00;
@@ -52,6 +53,9 @@ public class ParameterDialogsTests
             });
             Assert.Equal("FF00", Grid[11, 0].Value);
             Assert.Equal("1200", Grid[12, 0].Value);
+            //and the parameters list behind the grid, which the file and the unit get
+            var Param = Ui.Get<System.Collections.Generic.List<PARAMETERS.Parameter_Struct>>(Form, "Params_List")[0];
+            Assert.Equal(new[] { 0xFF00, 0x1200 }, new[] { (int)Param.Filter_Mask, (int)Param.Filter_Value });
         }
         finally
         {

@@ -358,6 +358,7 @@ namespace ZendaTra
                         Parameters_Grid[11, e.RowIndex].Value = BitMask.ToString("X");
                         Parameters_Grid[12, e.RowIndex].Value = BitValue.ToString("X");
                         Parameters_Grid.CurrentCell = Parameters_Grid[10, e.RowIndex];
+                        Update_Params_List();
                     }
                 }
             }
