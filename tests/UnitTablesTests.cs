@@ -127,6 +127,8 @@ public class UnitTablesTests : IClassFixture<UnitFixture>
             Round_Trip(Form, Parameters, "Succsessfully Finished To Send Parameters.", "Succsessfully Finished To Load Parameters From Device.");
             //100 parameters of 39 bytes went in four messages of at most 1000 and came back in four parts
             Assert.True(Unit.Has_Output("UPDATE_PARAMETERS (binary, LAST 1, NUM 4)") && Unit.Has_Output("100 parameters within 1000 part 4/4"));
+            //The loaded flags are in the form the check box columns define (flags 0x48: Little End and Reset On Ignition Changes)
+            Assert.Equal(new object[] { false, true, false, false, true }, Enumerable.Range(14, 5).Select(Column => Ui.Get<DataGridView>(Form, Parameters.Grid)[Column, 0].FormattedValue));
             Send_And_Load_One(Form, Parameters, 7, "Succsessfully Finished To Send Parameters.", "Succsessfully Finished To Load Parameters From Device.");
 
             Ui.Get<CheckBox>(Form, "Send_Data_Binary_CheckBox").Checked = false;
@@ -160,6 +162,10 @@ public class UnitTablesTests : IClassFixture<UnitFixture>
             var Grid = Ui.Get<DataGridView>(Form, Parameters.Grid);
             Assert.Equal("Succsessfully Finished To Delete Parameter/s.", Do(Form, () => Menu(Form, Parameters, 0, "Remove_Param_From_Device", DialogResult.Yes)));
             Assert.Equal(Stored, Rows(Form, Parameters));
+            //A row the program counts invalid (bit count 0), so not in the rules' parameter list, still goes from the grid and the unit
+            Grid[0, 1].Value = "Invalid";
+            Grid[6, 1].Value = "0";
+            Ui.Call(Form, "Update_Params_List");
             Assert.Equal("Succsessfully Finished To Delete Parameter/s.", Do(Form, () => Menu(Form, Parameters, 1, "Remove_Param_From_List_And_Device", DialogResult.Yes)));
             Assert.Equal(Stored.Take(1).Concat(Stored.Skip(2)), Rows(Form, Parameters));
             Ui.Answers.Enqueue(DialogResult.Yes);

@@ -585,7 +585,11 @@ namespace ZendaTra
                         Dont_Show_Message_Before_Delete = false;
 
                         Parameters_Grid.Rows.RemoveAt(Parameters_Grid.CurrentCell.RowIndex);
-                        Rules_Params_List_Box.Items.RemoveAt(Rules_Params_List_Box.Items.IndexOf(param_name));
+                        listbox_index = Rules_Params_List_Box.Items.IndexOf(param_name);
+                        if (listbox_index != -1)
+                        {
+                            Rules_Params_List_Box.Items.RemoveAt(listbox_index);
+                        }
                         grid_enabled = (byte)((Parameters_Grid.RowCount > 0) ? 1 : 0);
                         Parameters_Grid.Enabled = (grid_enabled == 1) ? true : false;
                         Update_Params_List();
