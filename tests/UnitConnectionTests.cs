@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Xunit;
@@ -71,4 +74,51 @@ public class UnitConnectionTests : IClassFixture<UnitFixture>
             }
         }
     });
+
+    //A half-duplex line echoes what the program writes: the echo of its ACK to a reply is dropped, not taken for the unit's
+    [Fact]
+    public void Echo_Of_The_Programs_Write_After_A_Reply_Is_Dropped()
+    {
+        string Dir = Path.Combine(Path.GetTempPath(), "ZendaTra_Echo_" + Process.GetCurrentProcess().Id);
+        Directory.CreateDirectory(Dir);
+        var Line = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Dir + "/program pty,raw,echo=0,link=" + Dir + "/unit") { UseShellExecute = false });
+        try
+        {
+            for (int i = 0; i < 200 && !(File.Exists(Dir + "/program") && File.Exists(Dir + "/unit")); i++)
+                System.Threading.Thread.Sleep(50);
+            using (var Program_End = new SerialPort(Dir + "/program") { ReadTimeout = 5000 })
+            using (var Unit_End = new SerialPort(Dir + "/unit") { ReadTimeout = 5000 })
+            {
+                Program_End.Open();
+                Unit_End.Open();
+                var Enet3 = new ENET3_Manage.Enet3_Manager();
+                System.Func<byte[]> Unit_Reads_Frame = () =>
+                {
+                    var Got = new List<byte> { (byte)Unit_End.ReadByte() };
+                    while (Got[Got.Count - 1] != '>') Got.Add((byte)Unit_End.ReadByte());
+                    return Got.ToArray();
+                };
+                System.Func<byte[], bool> Program_Reads = Frame =>
+                {
+                    Unit_End.Write(Frame, 0, Frame.Length);
+                    bool Taken = false;
+                    for (int i = 0; i < 50; i++, System.Threading.Thread.Sleep(10))
+                        Taken |= Enet3.Read_Data_From_Comm(Program_End);
+                    return Taken;
+                };
+
+                Assert.True(Enet3.Send_Command_To_Comm(Program_End, "0,308,0,1,1,", true));
+                Assert.False(Program_Reads(Unit_Reads_Frame()));                    //the echo of the command
+                Assert.True(Program_Reads(new byte[] { 0x3C, 0x00, 0x2C, 0xF2, 0x00, 0x30, 0x2C, 0x31, 0x35, 0x34, 0x2C, 0x31, 0x71, 0x3E }));
+                Assert.True(Enet3.Send_ACK_Or_NCK(Program_End, true));
+                Assert.False(Program_Reads(Unit_Reads_Frame()));                    //the echo of the ACK
+            }
+        }
+        finally
+        {
+            Line.Kill();
+            Line.WaitForExit();
+            Directory.Delete(Dir, true);
+        }
+    }
 }

@@ -57,7 +57,7 @@ namespace ENET3_Manage
                         {
                             byte RcvdByte = (byte)Port_Connection.ReadByte();
                             byte Data_Byte = RcvdByte;
-                            ushort CRC = Current_In_Message_CRC;
+                            ushort CRC = (RcvdByte == '<') ? (ushort)0 : Current_In_Message_CRC;   // A frame's CRC starts at its '<'
                             for (int BitCounter = 0; BitCounter < 8; BitCounter++)
                             {
                                 byte tmp = (byte)((CRC ^ Data_Byte) & 0x1);                   // Begin CRC calculation

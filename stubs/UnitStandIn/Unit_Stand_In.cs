@@ -121,8 +121,8 @@ namespace UnitStandIn
         bool In_Frame, Escape_Next;
         readonly List<byte> Frame_Content = new List<byte>();
         ushort Frame_CRC;
-        // Mirrors of the program's echo check: its running receive CRC and the CRC of its latest write
-        ushort Program_Rx_CRC, Program_Last_Sent_CRC;
+        // Mirror of the program's echo check: the CRC of its latest write
+        ushort Program_Last_Sent_CRC;
 
         // State
         Unit_Table Parameters, Rules, Histograms, Periodic_Commands;
@@ -439,26 +439,13 @@ namespace UnitStandIn
             return Crc;
         }
 
-        // Writes bytes; when the program would take a framed reply for its own echo (its running CRC
-        // equal to the CRC of its latest write), a filler byte outside any frame goes first
+        // Writes bytes; the program takes a framed reply whose CRC (from its '<') equals the CRC of its
+        // latest write for the echo of that write, and drops it
         void Write_Line(byte[] Bytes, bool Checked_For_Echo)
         {
-            var Out = new List<byte>();
-            ushort Crc = Program_Rx_CRC;
-            if (Checked_For_Echo)
-            {
-                byte Filler = 0x55;
-                while (Bytes.Aggregate(Crc, (c, b) => Crc_Step(c, b)) == Program_Last_Sent_CRC)
-                {
-                    Log("   filler byte " + Filler.ToString("X2") + " sent first (the reply's CRC would equal the program's last write)");
-                    Out.Add(Filler);
-                    Crc = Crc_Step(Crc, Filler);
-                    Filler += 0x11;
-                }
-            }
-            Out.AddRange(Bytes);
-            Program_Rx_CRC = Out.Aggregate(Program_Rx_CRC, (c, b) => Crc_Step(c, b));
-            Out_Stream.Write(Out.ToArray(), 0, Out.Count);
+            if (Checked_For_Echo && Bytes.Aggregate((ushort)0, (c, b) => Crc_Step(c, b)) == Program_Last_Sent_CRC)
+                Log("   this reply's CRC equals the program's last write: the program drops it as its own echo");
+            Out_Stream.Write(Bytes, 0, Bytes.Length);
             Out_Stream.Flush();
         }
 
@@ -908,7 +895,6 @@ namespace UnitStandIn
             Log("   burn finished: " + (Info_Ok && Section.Key != null && Matched == Total
                 ? "every block matched (" + Total + " blocks and the info block)"
                 : "NOT every block matched (" + Matched + " of " + Total + " blocks" + (Section.Key == null ? ", info block unknown" : "") + ")"));
-            Program_Rx_CRC = 0;
             Program_Last_Sent_CRC = 0;
             In_Frame = false;
         }
@@ -917,7 +903,6 @@ namespace UnitStandIn
         {
             // The program resets both CRCs when it takes a request, then its block sets the last-sent one
             Write_Line(new byte[] { (byte)'{', (byte)(Block >> 8), (byte)Block, (byte)'}' }, false);
-            Program_Rx_CRC = 0;
             Program_Last_Sent_CRC = 0;
             Log("-> burn request {" + (Block >> 8).ToString("X2") + " " + (Block & 0xFF).ToString("X2") + "} " + Note);
         }
