@@ -136,6 +136,24 @@ public class OfflineFilesTests
         }
     });
 
+    //Job 6: a quote byte in binary data comes escaped (ESC and 0x42); it is data, not the payload's closing quote
+    [Fact]
+    public void Escaped_Quote_In_A_Zaltazo_Log_Payload_Is_Data() => Ui.Run(() =>
+    {
+        var Form = Ui.Start_Form();
+        try
+        {
+            Open_Events_Log(Form, "Events_Escaped_Quote.txt");
+
+            Assert.Equal(new[] { "Process File With 1 Events Succssesfully" }, Ui.Messages);
+            Assert.Equal(new[] { "22", "Unknown Parameter Name", "Regular", "34", "2024-05-01 08:00:01", "Ignition Off Report", "Internal Device Input" }, Row(Form, "Parameters_Events_Grid", 0));
+        }
+        finally
+        {
+            Ui.Close(Form);
+        }
+    });
+
     //Job 6: the link type picks the log format: GENERIC comma lines are read on the GENERIC link and are no data on ZALTAZO
     [Fact]
     public void Generic_Events_Log_Is_Read_By_The_Selected_Link_Type() => Ui.Run(() =>

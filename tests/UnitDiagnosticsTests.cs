@@ -107,4 +107,17 @@ public class UnitDiagnosticsTests
             }
         }
     });
+
+    //Job 19 and the other text replies: a last char without its pair (a line end) and a pair that isn't hex lose only themselves
+    [Fact]
+    public void Hex_Data_Loses_Only_A_Lone_Last_Char_Or_A_Bad_Pair()
+    {
+        var Parser = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
+        var Reply = new byte[] { 0x00, 0x2C, 0xF2, 0x00 }.Concat(System.Text.Encoding.ASCII.GetBytes("0,411,0,1,1,1001,0000000F\r")).ToList();
+        Assert.True(Parser.Check_If_Message_Is_Match(411, Reply, true));
+        Assert.True(Parser.Try_To_Parse_Message(Reply, false, true));
+        Assert.Equal(new byte[] { 0, 0, 0, 0x0F }, Parser.Binary_Result_List);
+
+        Assert.Equal(new byte[] { 0x0A, 0x0B }, INCOMING_MESSAGE_PARSER.Message_Parser_Class.Get_Binary_Data_List("0G0A0B"));
+    }
 }

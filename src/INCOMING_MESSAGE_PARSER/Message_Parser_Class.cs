@@ -171,6 +171,8 @@ namespace INCOMING_MESSAGE_PARSER
                             byte Upper_Ascii = Incoming_Data_Buffer[Position_Counter];
                             Nibble = (byte)(Message_Parser_Class.HexToNibble(Upper_Ascii) << 4);
                             Position_Counter = Position_Counter + 1;
+                            if (Position_Counter >= Incoming_Data_Buffer.Count)
+                                break;      // A last char without its pair (a line end) is no data
                             byte Lower_Ascii = Incoming_Data_Buffer[Position_Counter];
                             Nibble = (byte)(Message_Parser_Class.HexToNibble(Lower_Ascii) | Nibble);
                             Position_Counter = Position_Counter + 1;
@@ -266,6 +268,7 @@ namespace INCOMING_MESSAGE_PARSER
                     }
                     catch (Exception)
                     {
+                        Utf8EncodedString = "";
                     }
 
                 }

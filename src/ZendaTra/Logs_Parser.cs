@@ -236,6 +236,9 @@ namespace ZendaTra
                     {
                         Was_Escaped = false;
                         tempByte -= 32;
+                        if (Has_Started)
+                            Result_List.Add(tempByte);//An escaped byte is data, never the closing quote
+                        continue;
                     }
                     else if (tempByte == 27)
                     {//Decrease 0x20 from next character
