@@ -137,6 +137,11 @@ public class TableEditingTests
             Assert.Equal(new object[] { "$TimeOf([Speed] > 70000)", "16070215001A1100011170" }, new[] { Grid[6, 0].Value, Grid[7, 0].Value });
             Assert.Equal("Start Edit Rule", Ui.Get<Button>(Form, "Edit_Rule_Button").Text);
 
+            //A row whose binary data cell is empty goes as a rule with no condition
+            Grid[7, 0].Value = null;
+            Ui.Call(Form, "Update_Rules_List");
+            Assert.Equal("000100000000000100", Ui.Get<List<RULES.Rule_Struct>>(Form, "Rules_List").Single().Get_Rule_As_Text_String());
+
             Ui.Answers.Enqueue(DialogResult.Yes);
             Ui.Click(Form, "Remove_Rule_Button_Click");
             Assert.Equal(0, Grid.RowCount);
@@ -329,6 +334,13 @@ public class TableEditingTests
             Assert.Equal("0", Count.Text);
             Grid[5, 0].Value = "8";
             Ui.Call(Form, "On_Commnds_To_Send_Grid_End_Edit", Grid, new DataGridViewCellEventArgs(5, 0));
+            Assert.Single(Commands);
+            var Header_Type = Grid[2, 0].Value;
+            Grid[2, 0].Value = null;                            //no header type picked
+            Ui.Call(Form, "On_Commnds_To_Send_Grid_End_Edit", Grid, new DataGridViewCellEventArgs(2, 0));
+            Assert.Empty(Commands);
+            Grid[2, 0].Value = Header_Type;
+            Ui.Call(Form, "On_Commnds_To_Send_Grid_End_Edit", Grid, new DataGridViewCellEventArgs(2, 0));
 
             Ui.Click(Form, "Add_Command_Button_Click");
             Grid.CurrentCell = Grid[0, 1];

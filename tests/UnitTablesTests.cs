@@ -130,10 +130,25 @@ public class UnitTablesTests : IClassFixture<UnitFixture>
             //The loaded flags are in the form the check box columns define (flags 0x48: Little End and Reset On Ignition Changes)
             Assert.Equal(new object[] { false, true, false, false, true }, Enumerable.Range(14, 5).Select(Column => Ui.Get<DataGridView>(Form, Parameters.Grid)[Column, 0].FormattedValue));
             Send_And_Load_One(Form, Parameters, 7, "Succsessfully Finished To Send Parameters.", "Succsessfully Finished To Load Parameters From Device.");
+            //Binary record bytes that read "XX" or "YY" go as they are (header ID 18585800)
+            var Params_Grid = Ui.Get<DataGridView>(Form, Parameters.Grid);
+            Params_Grid[2, 1].Value = "18585800";
+            Assert.Equal("Succsessfully Finished To Send Parameters.", Do(Form, () => Menu(Form, Parameters, 1, "Send_Param_To_Device")));
+            Params_Grid[7, 1].Value = "88";
+            Assert.Equal("Succsessfully Finished To Load Parameters From Device.", Do(Form, () => Menu(Form, Parameters, 1, "Load_Param_From_Device")));
+            Assert.Equal(new object[] { "18585800", "77" }, new[] { Params_Grid[2, 1].Value, Params_Grid[7, 1].Value });
 
             Ui.Get<CheckBox>(Form, "Send_Data_Binary_CheckBox").Checked = false;
             Round_Trip(Form, Rules, "Succsessfully Finished To Send Rules.", "Succsessfully Finished To Load Rules From Device.");
             Send_And_Load_One(Form, Rules, 4, "Succsessfully Finished To Send Rules.", "Succsessfully Finished To Load Rules From Device.");
+            //The same for a binary rule (event ID 5858)
+            Ui.Get<CheckBox>(Form, "Send_Data_Binary_CheckBox").Checked = true;
+            var Rules_Grid = Ui.Get<DataGridView>(Form, Rules.Grid);
+            Rules_Grid[2, 1].Value = "5858";
+            Assert.Equal("Succsessfully Finished To Send Rules.", Do(Form, () => Menu(Form, Rules, 1, "Send_Rule_To_Device")));
+            Rules_Grid[2, 1].Value = "1";
+            Assert.Equal("Succsessfully Finished To Load Rules From Device.", Do(Form, () => Menu(Form, Rules, 1, "Load_Rule_From_Device")));
+            Assert.Equal("5858", Rules_Grid[2, 1].Value);
 
             Ui.Get<CheckBox>(Form, "Send_Data_Binary_CheckBox").Checked = true;
             Round_Trip(Form, Histograms, "Succsessfully Finished To Send Histograms.", "Succsessfully Finished To Load Histograms From Device.");

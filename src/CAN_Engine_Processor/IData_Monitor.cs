@@ -168,7 +168,7 @@ namespace CAN_Engine_Processor
             if (!Check_If_Have_Error())
             {
                 MyResult = Children[0].Get_Display_Text();
-                if (MyResult[0] != '(')
+                if (MyResult.Length == 0 || MyResult[0] != '(')
                 {
                     MyResult = "(" + MyResult + ")";
                 }

@@ -54,8 +54,8 @@ namespace PERIODIC_COMMAND_TO_SEND
 
                 NewTableRow.ID = Convert.ToByte((string)Row.Cells[0].Value);
                 NewTableRow.Description = Convert.ToString((string)Row.Cells[1].Value);
-                NewTableRow.CAN_Header_Type = (Byte)(CanHeaderCell.Items.IndexOf(CanHeaderCell.Value));
-                NewTableRow.Can_ID_To_Send_Command = (Byte)(CanToSendCell.Items.IndexOf(CanToSendCell.Value));
+                NewTableRow.CAN_Header_Type = Convert.ToByte(CanHeaderCell.Items.IndexOf(CanHeaderCell.Value));
+                NewTableRow.Can_ID_To_Send_Command = Convert.ToByte(CanToSendCell.Items.IndexOf(CanToSendCell.Value));
                 NewTableRow.Header_ID = Convert.ToUInt32((string)Row.Cells[4].Value, 16);
                 NewTableRow.Length = Convert.ToByte((string)Row.Cells[5].Value);
                 NewTableRow.Time_Interval = Convert.ToUInt32((string)Row.Cells[6].Value);

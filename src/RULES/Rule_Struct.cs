@@ -63,8 +63,9 @@ namespace RULES
                     //This is what the user wants
                     NewRule.Rule_Equation = Convert.ToString((string)Row.Cells[6].Value);
                     //This is the real data cause the user want to device to recognize it, in text format
-                    NewRule.Rule_Binary_Data_As_Text = Convert.ToString((string)Row.Cells[7].Value);
-                    return NewRule;
+                    NewRule.Rule_Binary_Data_As_Text = Convert.ToString(Row.Cells[7].Value);
+                    if (NewRule.Get_Condition_As_Binary_Array() != null)
+                        return NewRule;
                 }
             }
             catch
