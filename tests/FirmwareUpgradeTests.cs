@@ -53,4 +53,29 @@ public class FirmwareUpgradeTests : IClassFixture<UnitFixture>
             Ui.Close(Form);
         }
     });
+
+    //Block IDs are 16-bit unsigned: a version whose blocks are numbered above 32767 burns as well
+    [Fact]
+    public void Burn_Takes_Block_Numbers_Above_32767() => Ui.Run(() =>
+    {
+        string Version_File = Path.Combine(Path.GetTempPath(), "ZendaTra_High_Blocks.ini");
+        File.WriteAllText(Version_File, "[Version 4.00]\nBlocks=0002\nCRC=1234\n40000=0102\n40001=0304\n");
+        using (var High_Unit = UnitFixture.With("--version-file", Version_File))
+        {
+            var Form = Ui.Start_Form();
+            try
+            {
+                High_Unit.Connect(Form);
+                Ui.Answers.Enqueue(Version_File);
+                Ui.Click(Form, "Open_Version_File_Button_Click");
+                Ui.Get<ComboBox>(Form, "Version_Id_Combo_Box").SelectedIndex = 0;
+                Ui.Click_Until(Form, "Start_Burn_Button_Click", "Succesfully finish to Upgrade version.");
+                Assert.True(High_Unit.Has_Output("burn finished: every block matched (2 blocks and the info block)"));
+            }
+            finally
+            {
+                Ui.Close(Form);
+            }
+        }
+    });
 }

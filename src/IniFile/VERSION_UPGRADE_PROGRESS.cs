@@ -44,14 +44,14 @@ namespace IniFile
                 {
                     if(MinimalMaximalSet == false)
                     {
-                        CalculationTemp = Convert.ToInt16(AllKeysInList[OrderNumber]);
+                        CalculationTemp = Convert.ToUInt16(AllKeysInList[OrderNumber]);
                         Minimal_Value = CalculationTemp;
                         Maximal_Value = CalculationTemp;
                         MinimalMaximalSet = true;
                     }
                     else
                     {
-                        CalculationTemp = Convert.ToInt16(AllKeysInList[OrderNumber]);
+                        CalculationTemp = Convert.ToUInt16(AllKeysInList[OrderNumber]);
                         if(CalculationTemp < Minimal_Value)
                             Minimal_Value = CalculationTemp;
                         if(CalculationTemp > Maximal_Value)
@@ -78,6 +78,8 @@ namespace IniFile
                 BlockID = Minimal_Value;
             if (BlockID > Maximal_Value)
                 BlockID = Maximal_Value;
+            if (Maximal_Value == Minimal_Value)
+                return 100;
 
             Calculation = (float)((Maximal_Value - BlockID) * 100d / (Maximal_Value - Minimal_Value));
             return Calculation; 
