@@ -193,6 +193,8 @@ namespace ZendaTra
             return Scaling_Factor.ToString("0.000");
         }
 
+        private static readonly Font Conteiners_Font = new Font("Microsoft Sans Serif", 8.25F, (FontStyle.Bold), GraphicsUnit.Point, 177);
+
         private void Set_Closers_Colors()
         {
             if (!Edit_Rule_TextBox.ReadOnly)
@@ -201,7 +203,6 @@ namespace ZendaTra
                 int Close_Location = -1;
                 int Current_Cursor_Position = Edit_Rule_TextBox.SelectionStart;
                 int Current_Selection_Length = Edit_Rule_TextBox.SelectionLength;
-                Font Conteiners_Font = new Font("Microsoft Sans Serif", 8.25F, (FontStyle.Bold), GraphicsUnit.Point, 177);
                 Edit_Rule_TextBox.SelectionStart = 0;
                 Edit_Rule_TextBox.SelectionLength = Edit_Rule_TextBox.Text.Length;
                 Edit_Rule_TextBox.SelectionColor = Color.Black;

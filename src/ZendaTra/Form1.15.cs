@@ -233,13 +233,14 @@ namespace ZendaTra
         private string Get_Time_In_Long_Format()
         {
             string Time = "";
-            Time = Time + System.DateTime.Now.Hour.ToString("00");
+            System.DateTime Now = System.DateTime.Now;
+            Time = Time + Now.Hour.ToString("00");
             Time = Time + ":";
-            Time = Time + System.DateTime.Now.Minute.ToString("00");
+            Time = Time + Now.Minute.ToString("00");
             Time = Time + ":";
-            Time = Time + System.DateTime.Now.Second.ToString("00");
+            Time = Time + Now.Second.ToString("00");
             Time = Time + ":";
-            Time = Time + System.DateTime.Now.Millisecond.ToString("000");
+            Time = Time + Now.Millisecond.ToString("000");
             return Time;
         }
 
@@ -376,23 +377,24 @@ namespace ZendaTra
                     Save_File_Dlg.Filter = "Rules Events Log file(*.Csv)|*.Csv";
                     if (Save_File_Dlg.ShowDialog() == DialogResult.OK)
                     {
-                        StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName);
-                        TempFile.AutoFlush = true;
-                        TempFile.BaseStream.Position = 0;
-
-                        TempFile.WriteLine("Rule ID,Rule Name,Event ID,Rule Total Time,Rule Total Count,Update Time");
-           
-                        foreach (DataGridViewRow row in Rules_Events_Grid.Rows)
+                        using (StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName))
                         {
-                            TempFile.WriteLine(row.Cells[0].Value + "," +
-                                               row.Cells[1].Value + "," +
-                                               row.Cells[2].Value + "," +
-                                               row.Cells[3].Value + "," +
-                                               row.Cells[4].Value + "," +
-                                               row.Cells[5].Value);
-                        }
+                            TempFile.AutoFlush = true;
+                            TempFile.BaseStream.Position = 0;
 
-                        TempFile.Close();
+                            TempFile.WriteLine("Rule ID,Rule Name,Event ID,Rule Total Time,Rule Total Count,Update Time");
+           
+                            foreach (DataGridViewRow row in Rules_Events_Grid.Rows)
+                            {
+                                TempFile.WriteLine(row.Cells[0].Value + "," +
+                                                   row.Cells[1].Value + "," +
+                                                   row.Cells[2].Value + "," +
+                                                   row.Cells[3].Value + "," +
+                                                   row.Cells[4].Value + "," +
+                                                   row.Cells[5].Value);
+                            }
+
+                        }
                         
                         MessageBox.Show("Successfuly Finish To Save Rules Events History.", "ZendaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -417,23 +419,24 @@ namespace ZendaTra
                     Save_File_Dlg.Filter = "Parameters Data Report Log file(*.Csv)|*.Csv";
                     if (Save_File_Dlg.ShowDialog() == DialogResult.OK)
                     {
-                        StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName);
-                        TempFile.AutoFlush = true;
-                        TempFile.BaseStream.Position = 0;
-
-                        TempFile.WriteLine("Parameter ID,Parameter Name,Parameter Type,Parameter Last Value,Update Time,Message Type");
-
-                        foreach (DataGridViewRow row in Parameters_Events_Grid.Rows)
+                        using (StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName))
                         {
-                            TempFile.WriteLine(row.Cells[0].Value + "," +
-                                               row.Cells[1].Value + "," +
-                                               row.Cells[2].Value + "," +
-                                               row.Cells[3].Value + "," +
-                                               row.Cells[4].Value + "," +
-                                               row.Cells[5].Value);
-                        }
+                            TempFile.AutoFlush = true;
+                            TempFile.BaseStream.Position = 0;
 
-                        TempFile.Close();
+                            TempFile.WriteLine("Parameter ID,Parameter Name,Parameter Type,Parameter Last Value,Update Time,Message Type");
+
+                            foreach (DataGridViewRow row in Parameters_Events_Grid.Rows)
+                            {
+                                TempFile.WriteLine(row.Cells[0].Value + "," +
+                                                   row.Cells[1].Value + "," +
+                                                   row.Cells[2].Value + "," +
+                                                   row.Cells[3].Value + "," +
+                                                   row.Cells[4].Value + "," +
+                                                   row.Cells[5].Value);
+                            }
+
+                        }
 
                         MessageBox.Show("Successfuly Finish To Save Parameters Values Report History.", "ZendaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -457,23 +460,24 @@ namespace ZendaTra
                     Save_File_Dlg.Filter = "Histograms Events Log file(*.Csv)|*.Csv";
                     if (Save_File_Dlg.ShowDialog() == DialogResult.OK)
                     {
-                        StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName);
-                        TempFile.AutoFlush = true;
-                        TempFile.BaseStream.Position = 0;
-
-                        for (int i = 0; i < Histograms_Objects_List.Count; i++)
+                        using (StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName))
                         {
-                            List<string> TempList = Histograms_Objects_List[i].Get_Object_To_Save_To_File();
-                            if (TempList != null && TempList.Count > 0)
+                            TempFile.AutoFlush = true;
+                            TempFile.BaseStream.Position = 0;
+
+                            for (int i = 0; i < Histograms_Objects_List.Count; i++)
                             {
-                                for (int j = 0; j < TempList.Count; j++)
+                                List<string> TempList = Histograms_Objects_List[i].Get_Object_To_Save_To_File();
+                                if (TempList != null && TempList.Count > 0)
                                 {
-                                    TempFile.WriteLine(TempList[j]);
+                                    for (int j = 0; j < TempList.Count; j++)
+                                    {
+                                        TempFile.WriteLine(TempList[j]);
+                                    }
                                 }
+                                TempFile.WriteLine("                      \n");
                             }
-                            TempFile.WriteLine("                      \n");
                         }
-                        TempFile.Close();
 
                         MessageBox.Show("Successfuly Finish To Save Histograms Values Report History.", "ZendaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -497,21 +501,22 @@ namespace ZendaTra
                     Save_File_Dlg.Filter = "Fault Codes Report Log file(*.Log)|*.Log";
                     if (Save_File_Dlg.ShowDialog() == DialogResult.OK)
                     {
-                        StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName);
-                        TempFile.AutoFlush = true;
-                        TempFile.BaseStream.Position = 0;
-
-                        foreach (DataGridViewRow row in Fault_Codes_Grid.Rows)
+                        using (StreamWriter TempFile = new StreamWriter(Save_File_Dlg.FileName))
                         {
-                            TempFile.WriteLine("============================================================");
-                            TempFile.WriteLine("Real Fault Code:       " + "\t" + row.Cells[0].Value);
-                            TempFile.WriteLine("Fault Code Description:" + "\t" + row.Cells[1].Value);
-                            TempFile.WriteLine("Fault Code Status:" + "\t" + row.Cells[2].Value);
-                            TempFile.WriteLine("Update Time:           " + "\t" + row.Cells[3].Value);
+                            TempFile.AutoFlush = true;
+                            TempFile.BaseStream.Position = 0;
+
+                            foreach (DataGridViewRow row in Fault_Codes_Grid.Rows)
+                            {
+                                TempFile.WriteLine("============================================================");
+                                TempFile.WriteLine("Real Fault Code:       " + "\t" + row.Cells[0].Value);
+                                TempFile.WriteLine("Fault Code Description:" + "\t" + row.Cells[1].Value);
+                                TempFile.WriteLine("Fault Code Status:" + "\t" + row.Cells[2].Value);
+                                TempFile.WriteLine("Update Time:           " + "\t" + row.Cells[3].Value);
+
+                            }
 
                         }
-
-                        TempFile.Close();
 
                         MessageBox.Show("Successfuly Finish To Save Fault Codes Report History.", "ZendaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -403,15 +403,15 @@ namespace ZendaTra
                                                     (int)MaxMsgSize, false, AckNakChannelType != 0);
                     if ((Commands_List != null) && (Commands_List.Count > 0))
                     {
-                        Commands_File = new StreamWriter(Save_File_Dlg.FileName);
+                        using (Commands_File = new StreamWriter(Save_File_Dlg.FileName))
+                        {
+                            Commands_File.AutoFlush = true;
+                            Commands_File.BaseStream.Position = 0;
 
-                        Commands_File.AutoFlush = true;
-                        Commands_File.BaseStream.Position = 0;
+                            for (int i = 0; i < Commands_List.Count; i++)
+                                Commands_File.WriteLine(Commands_List[i]);
 
-                        for (int i = 0; i < Commands_List.Count; i++)
-                            Commands_File.WriteLine(Commands_List[i]);
-
-                        Commands_File.Close();
+                        }
 
                         MessageBox.Show("Successfuly Finish To Create Commands File.", "ZendaTra",
                                         MessageBoxButtons.OK, MessageBoxIcon.Information);

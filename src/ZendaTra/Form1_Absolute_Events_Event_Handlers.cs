@@ -423,7 +423,7 @@ namespace ZendaTra
                                         row_to_add.Cells[0].Value = fault_code_str;
                                         row_to_add.Cells[1].Value = fault_code_long_description;
                                         row_to_add.Cells[2].Value = (fault_code_type == 0x01) ? "Fault Code Added" : "Fault Code Removed";
-                                        row_to_add.Cells[3].Value = Get_Time_In_Long_Format();
+                                        row_to_add.Cells[3].Value = event_date_time;
                                         Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[row_to_add.Index].Cells[0];
                                         Total_Fault_Codes_Count_Label.Text = Fault_Codes_Grid.RowCount.ToString();
                                         if (fault_code_type == 0x01)
