@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
-using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using INCOMING_MESSAGE_PARSER;
@@ -40,7 +39,6 @@ namespace ENET3_Manage
             Process_Version_Upgrade_Protocol = false;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool Read_Data_From_Comm(SerialPort Port_Connection)  // Parsing a message and loading the results into the Buffer
         {
             try
@@ -106,7 +104,7 @@ namespace ENET3_Manage
                                         Last_Message_Sent_CRC = 0;
                                         Current_In_Message_CRC = 0;
                                         Global_Variables.Last_Response_Timeout_Counter = 5;
-                                        return true;      // 1
+                                        return true;
                                     case 3:
                                         // Bad Packet
                                         Do_Init();      // Starting new packet
@@ -119,7 +117,7 @@ namespace ENET3_Manage
             }
             catch (Exception)
             { }
-            return false;     // 0
+            return false;
         }
 
         private byte Process_Recieved_Byte(byte RcvdByte)
@@ -209,8 +207,7 @@ namespace ENET3_Manage
             return 3; // PKT_EMPTY;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Send_Command_To_Comm(SerialPort Port_Connection, string Data, [MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Send_Command_To_Comm(SerialPort Port_Connection, string Data, bool Zaltazo_Protocol)
         {
             int Counter;
             byte[] Data_To_Send_Array;
@@ -255,7 +252,7 @@ namespace ENET3_Manage
             }
         }
 
-        private void Insert_Byte_Into_Array(ref List<byte> Data_List, ref byte Check_Sum, byte Data_Byte, [MarshalAs(UnmanagedType.U1)] bool Pad_If_Need_To, [MarshalAs(UnmanagedType.U1)] bool Add_To_CheckSum)  // This function inserts bytes into the out packet buffer
+        private void Insert_Byte_Into_Array(ref List<byte> Data_List, ref byte Check_Sum, byte Data_Byte, bool Pad_If_Need_To, bool Add_To_CheckSum)  // This function inserts bytes into the out packet buffer
         {
             if (Add_To_CheckSum)
             {
@@ -326,7 +323,6 @@ namespace ENET3_Manage
             return 1;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool Send_Version_Upgrade_Array(byte[] Data_Array, SerialPort Port_Connection)
         {
             try
@@ -342,8 +338,7 @@ namespace ENET3_Manage
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Send_ACK_Or_NCK(SerialPort Port_Connection, [MarshalAs(UnmanagedType.U1)] bool ACK)
+        public bool Send_ACK_Or_NCK(SerialPort Port_Connection, bool ACK)
         {
             byte[] NCR = { (byte)'<', 0x00, 0x00, 0x00, (byte)'>' };
             byte[] ACR = { (byte)'<', 0xFF, 0xFF, 0xFF, (byte)'>' };
@@ -371,7 +366,6 @@ namespace ENET3_Manage
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool Is_Ack_Recieved()
         {
             if ((Incoming_Data_Buffer.Count == 2) && (Incoming_Data_Buffer[0] == 0xff) && (Incoming_Data_Buffer[1] == 0xff))
@@ -381,7 +375,6 @@ namespace ENET3_Manage
             return false;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool Is_Nck_Recieved()
         {
             if ((Incoming_Data_Buffer.Count == 2) && (Incoming_Data_Buffer[0] == 0x00) && (Incoming_Data_Buffer[1] == 0x00))
@@ -391,8 +384,7 @@ namespace ENET3_Manage
             return false;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Is_Special_Ack_Recieved([MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Is_Special_Ack_Recieved(bool Zaltazo_Protocol)
         {
             string Message_As_String = Encoding.ASCII.GetString(Incoming_Data_Buffer.ToArray());
             string[] Message_Parts = Message_As_String.Trim().Split(new char[] { ',' });
@@ -421,8 +413,7 @@ namespace ENET3_Manage
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Is_Special_Nck_Recieved([MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Is_Special_Nck_Recieved(bool Zaltazo_Protocol)
         {
             string Message_As_String = Encoding.ASCII.GetString(Incoming_Data_Buffer.ToArray());
             string[] Message_Parts = Message_As_String.Trim().Split(new char[] { ',' });

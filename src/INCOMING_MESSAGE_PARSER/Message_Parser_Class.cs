@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using System.Text;
 
 namespace INCOMING_MESSAGE_PARSER
@@ -23,8 +22,7 @@ namespace INCOMING_MESSAGE_PARSER
             Current_Message_Type = 0;
             Binary_Result_List = new List<byte>();
         }
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Parse_Message_From_Log_File(List<byte> Incoming_Data_Buffer, [MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Parse_Message_From_Log_File(List<byte> Incoming_Data_Buffer, bool Zaltazo_Protocol)
         {
             try
             {
@@ -85,8 +83,7 @@ namespace INCOMING_MESSAGE_PARSER
         }
     }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Check_If_Message_Is_Match(int Message_Type, List<byte> Incoming_Data_Buffer, [MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Check_If_Message_Is_Match(int Message_Type, List<byte> Incoming_Data_Buffer, bool Zaltazo_Protocol)
         {
             try
             {
@@ -104,16 +101,16 @@ namespace INCOMING_MESSAGE_PARSER
                             Message_Number = Convert.ToByte(Message_Parts[5]);
                             Configuration_ID = Convert.ToUInt16(Message_Parts[6]);
                             Current_Message_Type = Message_Type;
-                            return true;  // 1
+                            return true;
                         }
                         else
                         {
-                            return false;  // 0
+                            return false;
                         }
                     }
                     else
                     {
-                        return false;  // 0
+                        return false;
                     }
                 }
                 else
@@ -127,16 +124,16 @@ namespace INCOMING_MESSAGE_PARSER
                             Message_Number = Convert.ToByte(Message_Parts[3]);
                             Configuration_ID = Convert.ToUInt16(Message_Parts[4]);
                             Current_Message_Type = Message_Type;
-                            return true;  // 1
+                            return true;
                         }
                         else
                         {
-                            return false;  // 0
+                            return false;
                         }
                     }
                     else
                     {
-                        return false;  // 0
+                        return false;
                     }
                 }
             }
@@ -146,8 +143,7 @@ namespace INCOMING_MESSAGE_PARSER
             }
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool Try_To_Parse_Message(List<byte> Incoming_Data_Buffer, [MarshalAs(UnmanagedType.U1)] bool Have_Message_Type_Inside_Binary_Data, [MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        public bool Try_To_Parse_Message(List<byte> Incoming_Data_Buffer, bool Have_Message_Type_Inside_Binary_Data, bool Zaltazo_Protocol)
         {
             byte Nibble;
             int Data_Start_Position = Get_Start_Of_Data_Position(Incoming_Data_Buffer, Have_Message_Type_Inside_Binary_Data, Zaltazo_Protocol);
@@ -181,15 +177,15 @@ namespace INCOMING_MESSAGE_PARSER
 
                     } while (Position_Counter < Incoming_Data_Buffer.Count);
                 }
-                return true;  // 1
+                return true;
             }
             else
             {
-                return false;  // 0
+                return false;
             }
         }
 
-        private int Get_Start_Of_Data_Position(List<byte> Incoming_Data_Buffer, [MarshalAs(UnmanagedType.U1)] bool Have_Message_Type_Inside_Binary_Data, [MarshalAs(UnmanagedType.U1)] bool Zaltazo_Protocol)
+        private int Get_Start_Of_Data_Position(List<byte> Incoming_Data_Buffer, bool Have_Message_Type_Inside_Binary_Data, bool Zaltazo_Protocol)
         {
             int Comma_Counter = 0;
             int Comma_Needed;

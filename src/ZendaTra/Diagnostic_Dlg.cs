@@ -4,7 +4,6 @@ namespace ZendaTra
     using System.ComponentModel;
     using System.Drawing;
     using System.Resources;
-    using System.Runtime.InteropServices;
     using System.Runtime.ExceptionServices;
     using System.Windows.Forms;
 
@@ -50,7 +49,7 @@ namespace ZendaTra
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

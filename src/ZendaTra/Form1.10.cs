@@ -5,7 +5,6 @@ using INCOMING_MESSAGE_PARSER;
 using PARAMETERS;
 using System.Linq;
 using System.IO.Ports;
-using System.Runtime.InteropServices;
 using CAN_Engine_Processor;
 using HISTOGRAM_PARAMETER;
 using RULES;

@@ -7,7 +7,6 @@ using PARAMETERS;
 using HISTOGRAM_PARAMETER;
 using ENET3_Manage;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using ENUMERATORS;
 using INCOMING_MESSAGE_PARSER;
 using PERIODIC_COMMAND_TO_SEND;
@@ -21,7 +20,6 @@ namespace ZendaTra
 {
     public partial class Form1 : Form
     {
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_Fault_Codes(List<byte> Data_List)
         {
             Message_Parser_Class Message_Parser = new Message_Parser_Class();
@@ -124,7 +122,6 @@ namespace ZendaTra
             return false;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         private bool Process_Recieved_FMI_DTCs_Row_Data(List<byte> Data_List)
         {
             Message_Parser_Class Message_Parser = new Message_Parser_Class();
@@ -479,7 +476,7 @@ namespace ZendaTra
             }
         }
 
-        private void Set_Rule_Result_On_GUI([MarshalAs(UnmanagedType.U1)] bool Is_Error, String Text_Value)
+        private void Set_Rule_Result_On_GUI(bool Is_Error, String Text_Value)
         {
             Rule_Resut_TextBox.Text = Text_Value;
             if (Is_Error)
@@ -655,7 +652,7 @@ namespace ZendaTra
             }
         }
 
-        private void Change_Edit_Rule_TextBox_State([MarshalAs(UnmanagedType.U1)] bool Enable)
+        private void Change_Edit_Rule_TextBox_State(bool Enable)
         {
             if (Enable == true)
             {

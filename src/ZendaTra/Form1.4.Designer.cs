@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO.Ports;
 using System.Threading;
-using System.Runtime.InteropServices;
 using PERIODIC_COMMAND_TO_SEND;
 using HISTOGRAM_PARAMETER;
 using RULES;

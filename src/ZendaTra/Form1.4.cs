@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 
 namespace ZendaTra
 {

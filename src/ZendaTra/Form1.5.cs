@@ -11,7 +11,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Resources;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Timers;
 using System.Windows.Forms;

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 #pragma warning disable 162
