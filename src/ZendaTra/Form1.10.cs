@@ -10,6 +10,7 @@ using HISTOGRAM_PARAMETER;
 using RULES;
 using ENET3_Manage;
 using System.Data;
+using ENUMERATORS;
 
 namespace ZendaTra
 {
@@ -26,7 +27,7 @@ namespace ZendaTra
                     ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "The Device Is Connected";
 
-                    Device_Connection_Status = 1;
+                    Device_Connection_Status = Connection_Status.Connected;
                 }
                 else
                 {
@@ -56,7 +57,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Can_Engine_Parameters(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Parameters From Device.";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -92,7 +93,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Rules(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Rules From Device.";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -128,7 +129,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Histograms(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Histograms From Device.";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -164,7 +165,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Periodic_Commands(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Periodic Commands To Send On CAN From Device.";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -283,7 +284,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Global_Parameters(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Global Parameters From Device.";
                 }
                 else
@@ -322,7 +323,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Diagnostic_Message(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "";
                 }
                 else
@@ -335,7 +336,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_VIN_Number_Message(Data_List, true))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -389,7 +390,7 @@ namespace ZendaTra
             {
                 if (Process_Recieved_Fault_Codes(Data_List))
                 {
-                    ret_value.Message_Result = 1;
+                    ret_value.Message_Result = (int)Message_Result.Succes;
                     ret_value.Text_Result = "Succsessfully Finished To Load Exist Fault Codes From Device.";
                 }
                 else if (ENET3.Is_Special_Nck_Recieved(Star_Link_Type_Combo.SelectedIndex == 0))
@@ -490,7 +491,7 @@ namespace ZendaTra
 
                         Version_Status_Label.Text = display_text + " " + "SV: " + str2 + " , " + "HV: " + str1;
                         Status_Label.Text = "The Unit Is Connected";
-                        Device_Connection_Status = 1;
+                        Device_Connection_Status = Connection_Status.Connected;
 
                         Set_Button_States(false);
                         return true;

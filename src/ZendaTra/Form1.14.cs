@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Timers;
 //Root Includes//////////////////////////////
 using System.Data;
+using ENUMERATORS;
 //////////////////////////////////////////////
 
 namespace ZendaTra
@@ -50,7 +51,7 @@ namespace ZendaTra
                     Rules_Grid_Right_Click_Menu.Items["Delete_All_Rules_In_Device"].Text = "Delete All Rules In Device";
                     Rules_Grid_Right_Click_Menu.Items["Delete_All_Rules_In_Device_And_Application"].Text = "Delete All Rules In Device And Application";
 
-                    if ((Device_Connection_Status == 1) && (Commands_List.Count == 0))
+                    if ((Device_Connection_Status == Connection_Status.Connected) && (Commands_List.Count == 0))
                     {
                         Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List"].Enabled = true;
                         Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_Device"].Enabled = true;
@@ -141,7 +142,7 @@ namespace ZendaTra
                     Histograms_Right_Click_Menu.Items["Delete_All_Histograms_In_Device"].Text = "Delete All Histograms In Device";
                     Histograms_Right_Click_Menu.Items["Delete_All_Histograms_In_Device_And_Application"].Text = "Delete All Histograms In Device And Application";
 
-                    if ((Device_Connection_Status == 1) && (Commands_List.Count == 0))
+                    if ((Device_Connection_Status == Connection_Status.Connected) && (Commands_List.Count == 0))
                     {
                         Histograms_Right_Click_Menu.Items["Remove_Histogram_From_List"].Enabled = true;
                         Histograms_Right_Click_Menu.Items["Remove_Histogram_From_Device"].Enabled = true;
@@ -228,7 +229,7 @@ namespace ZendaTra
                     Periodic_Commands_To_Send_Right_Click_Menu.Items["Delete_All_CMDs_In_Device"].Text = "Delete All Commands In Device";
                     Periodic_Commands_To_Send_Right_Click_Menu.Items["Delete_All_CMDs_In_Device_And_Application"].Text = "Delete All Commands In Device And Application";
 
-                    if ((Device_Connection_Status == 1) && (Commands_List.Count == 0))
+                    if ((Device_Connection_Status == Connection_Status.Connected) && (Commands_List.Count == 0))
                     {
                         Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_List"].Enabled = true;
                         Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_Device"].Enabled = true;
@@ -349,7 +350,7 @@ namespace ZendaTra
 
                         Histogram_Settings_GroupBox.Enabled = false;
 
-                        if (Device_Connection_Status == 1)
+                        if (Device_Connection_Status == Connection_Status.Connected)
                         {
                             Send_Histograms_Button.Enabled = true;
                             Load_Histograms_Button.Enabled = true;
@@ -382,7 +383,7 @@ namespace ZendaTra
 
                             Histogram_Settings_GroupBox.Enabled = false;
 
-                            if (Device_Connection_Status == 1)
+                            if (Device_Connection_Status == Connection_Status.Connected)
                             {
                                 Send_Histograms_Button.Enabled = true;
                                 Load_Histograms_Button.Enabled = true;
@@ -401,7 +402,7 @@ namespace ZendaTra
 
                                 Histogram_Settings_GroupBox.Enabled = false;
 
-                                if (Device_Connection_Status == 1)
+                                if (Device_Connection_Status == Connection_Status.Connected)
                                 {
                                     Send_Histograms_Button.Enabled = true;
                                     Load_Histograms_Button.Enabled = true;
@@ -453,7 +454,7 @@ namespace ZendaTra
 
                             Histogram_Settings_GroupBox.Enabled = false;
 
-                            if (Device_Connection_Status == 1)
+                            if (Device_Connection_Status == Connection_Status.Connected)
                             {
                                 Send_Histograms_Button.Enabled = true;
                                 Load_Histograms_Button.Enabled = true;
@@ -500,7 +501,7 @@ namespace ZendaTra
 
                                     Histogram_Settings_GroupBox.Enabled = false;
 
-                                    if (Device_Connection_Status == 1)
+                                    if (Device_Connection_Status == Connection_Status.Connected)
                                     {
                                         Send_Histograms_Button.Enabled = true;
                                         Load_Histograms_Button.Enabled = true;
@@ -527,7 +528,7 @@ namespace ZendaTra
 
                                     Histogram_Settings_GroupBox.Enabled = false;
 
-                                    if (Device_Connection_Status == 1)
+                                    if (Device_Connection_Status == Connection_Status.Connected)
                                     {
                                         Send_Histograms_Button.Enabled = true;
                                         Load_Histograms_Button.Enabled = true;

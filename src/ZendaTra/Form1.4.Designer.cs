@@ -9,6 +9,7 @@ using PERIODIC_COMMAND_TO_SEND;
 using HISTOGRAM_PARAMETER;
 using RULES;
 using MESSAGE_BUILDER;
+using ENUMERATORS;
 
 namespace ZendaTra
 {
@@ -698,7 +699,7 @@ namespace ZendaTra
                     Params_Grid_Right_Click_Menu.Items["Delete_All_Parameters_In_Device"].Text = "Delete All Parameters In Device";
                     Params_Grid_Right_Click_Menu.Items["Delete_All_Parameters_In_Device_And_Application"].Text = "Delete All Parameters In Device And Application";
 
-                    if ((this.Device_Connection_Status == 1) && (this.Commands_List.Count == 0))
+                    if ((this.Device_Connection_Status == Connection_Status.Connected) && (this.Commands_List.Count == 0))
                     {
                         Params_Grid_Right_Click_Menu.Items["Add_Param_To_List"].Enabled = true;
                         Params_Grid_Right_Click_Menu.Items["Remove_Param_From_List"].Enabled = true;

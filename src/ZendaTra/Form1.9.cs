@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using IniFile;
 using System.IO.Ports;
+using ENUMERATORS;
 
 //======================================================================
 namespace ZendaTra
@@ -82,7 +83,7 @@ namespace ZendaTra
             Histograms_Last_Values_Data_List = new List<byte>();
             Fault_Codes_Events_Data_List = new List<byte>();
             Histograms_Objects_List = new List<Histogram_Object>();
-            Device_Connection_Status  = 0;
+            Device_Connection_Status = E_DEVICE_CONNECTION_STATUS.E_DISCONNECTED;
 
             this.Text = "ZendaTra Version: " + w + "." + b.ToString("00");
            
@@ -104,7 +105,7 @@ namespace ZendaTra
 		// Used To Keep Track Of Which Page We Are On In The ctrl_PageData tabctrl
         // And Also Enable/Disable The Modify\Load\Apply Buttons
         {
-            if (Device_Connection_Status == 1)
+            if (Device_Connection_Status == Connection_Status.Connected)
             {
 
                 Send_Params_Button.Enabled  = false;
@@ -146,7 +147,7 @@ namespace ZendaTra
                     Load_Global_Parameters.Enabled = true;
                     Set_Globals_Params_To_Defult.Enabled = true;
                 }
-            } // if (Device_Connection_Status == 1)
+            } // if (Device_Connection_Status == Connection_Status.Connected)
         } // End  On_Tab_Ctrl_Page_Changed()
 
         //=====================================================================
