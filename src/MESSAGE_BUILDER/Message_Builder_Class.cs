@@ -147,9 +147,9 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.DELETE_SPECIFIC_PARAMETER_COMMAND);
-                int MSB = (int)(ParameterID >> 8);
+                int MSB = ParameterID >> 8;
                 Command_To_Send += MSB.ToString("X2");
-                int LSB = (int)(ParameterID & 0xFF);
+                int LSB = ParameterID & 0xFF;
                 Command_To_Send += LSB.ToString("X2");
                 UInt32 Byte1, Byte2, Byte3, Byte4;
                 Byte1 = HeaderID >> 24;
@@ -196,9 +196,9 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1+ ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_SPECIFIC_PARAMETER_COMMAND);
-                int MSB = (int)(ParameterID >> 8);
+                int MSB = ParameterID >> 8;
                 Command_To_Send += MSB.ToString("X2");
-                int LSB = (int)(ParameterID & 0xFF);
+                int LSB = ParameterID & 0xFF;
                 Command_To_Send += LSB.ToString("X2");
                 UInt32 Byte1, Byte2, Byte3, Byte4;
                 Byte1 = HeaderID >> 24;

@@ -104,7 +104,7 @@ namespace PARAMETERS
                     if (Convert.ToByte(Row.Cells[18].Value) > 0)
                         NewParam.Parameter_Flags |= 0x08;
 
-                    NewParam.Parameter_Name = Convert.ToString((string)Row.Cells[0].Value);
+                    NewParam.Parameter_Name = (string)Row.Cells[0].Value;
                     NewParam.Parameter_ID = Convert.ToUInt16((string)Row.Cells[1].Value, 16);
                     NewParam.Header_ID = Convert.ToUInt32((string)Row.Cells[2].Value, 16);
                     NewParam.Parameter_Valid_Start_Range = Convert.ToInt32((string)Row.Cells[3].Value);

@@ -53,7 +53,7 @@ namespace PERIODIC_COMMAND_TO_SEND
                 CanToSendCell = (DataGridViewComboBoxCell)Row.Cells[3];
 
                 NewTableRow.ID = Convert.ToByte((string)Row.Cells[0].Value);
-                NewTableRow.Description = Convert.ToString((string)Row.Cells[1].Value);
+                NewTableRow.Description = (string)Row.Cells[1].Value;
                 NewTableRow.CAN_Header_Type = Convert.ToByte(CanHeaderCell.Items.IndexOf(CanHeaderCell.Value));
                 NewTableRow.Can_ID_To_Send_Command = Convert.ToByte(CanToSendCell.Items.IndexOf(CanToSendCell.Value));
                 NewTableRow.Header_ID = Convert.ToUInt32((string)Row.Cells[4].Value, 16);

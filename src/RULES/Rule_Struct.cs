@@ -57,11 +57,11 @@ namespace RULES
                     //Save in rule
                     NewRule.Debounce_Time = DebounceTime;
                     NewRule.Rule_ID = Convert.ToUInt16((string)Row.Cells[0].Value);
-                    NewRule.Rule_Name = Convert.ToString((string)Row.Cells[1].Value);
+                    NewRule.Rule_Name = (string)Row.Cells[1].Value;
                     NewRule.Event_ID_When_Rule_Become_True = Convert.ToUInt16((string)Row.Cells[2].Value,16);
                     NewRule.Event_ID_When_Rule_Become_False = Convert.ToUInt16((string)Row.Cells[3].Value,16);
                     //This is what the user wants
-                    NewRule.Rule_Equation = Convert.ToString((string)Row.Cells[6].Value);
+                    NewRule.Rule_Equation = (string)Row.Cells[6].Value;
                     //This is the real data cause the user want to device to recognize it, in text format
                     NewRule.Rule_Binary_Data_As_Text = Convert.ToString(Row.Cells[7].Value);
                     if (NewRule.Get_Condition_As_Binary_Array() != null)

@@ -562,7 +562,7 @@ namespace ZendaTra
                                 param.Parameter_ID = (ushort)Get_Next_Data(Raw_Data, index, 2);
                                 index += 2;
 
-                                param.Header_ID = (uint)Get_Next_Data(Raw_Data, index, 4);
+                                param.Header_ID = Get_Next_Data(Raw_Data, index, 4);
                                 index += 4;
 
                                 param.Parameter_Valid_Start_Range = (int)Get_Next_Data(Raw_Data, index, 4);
@@ -577,10 +577,10 @@ namespace ZendaTra
                                 param.Bit_Count = (byte)Get_Next_Data(Raw_Data, index, 1);
                                 index += 1;
 
-                                param.Multiplying = (uint)Get_Next_Data(Raw_Data, index, 4);
+                                param.Multiplying = Get_Next_Data(Raw_Data, index, 4);
                                 index += 4;
 
-                                param.Divide = (uint)Get_Next_Data(Raw_Data, index, 4);
+                                param.Divide = Get_Next_Data(Raw_Data, index, 4);
                                 index += 4;
 
                                 param.Offset = (int)Get_Next_Data(Raw_Data, index, 4);

@@ -34,7 +34,7 @@ namespace ZendaTra
                 List<byte> MSG_List = new List<byte>();
                 int k;
                 for (k = 0; k < Data_List.Count; k++)
-                    MSG_List.Add((byte)Data_List[k]);
+                    MSG_List.Add(Data_List[k]);
 
                 Recieved_Messages_List.Add(MSG_List);
 
@@ -59,11 +59,11 @@ namespace ZendaTra
                             i += 1;
                             per_cmd.Can_ID_To_Send_Command = (byte)Get_Next_Data(Data_Bytes_To_Parse, i, 1);
                             i += 1;
-                            per_cmd.Header_ID = (uint)Get_Next_Data(Data_Bytes_To_Parse, i, 4);
+                            per_cmd.Header_ID = Get_Next_Data(Data_Bytes_To_Parse, i, 4);
                             i += 4;
                             per_cmd.Length = (byte)Get_Next_Data(Data_Bytes_To_Parse, i, 1);
                             i += 1;
-                            per_cmd.Time_Interval = (uint)Get_Next_Data(Data_Bytes_To_Parse, i, 4);
+                            per_cmd.Time_Interval = Get_Next_Data(Data_Bytes_To_Parse, i, 4);
                             i += 4;
                             per_cmd.Data_Byte_1 = (byte)Get_Next_Data(Data_Bytes_To_Parse, i, 1);
                             i += 1;
@@ -180,13 +180,13 @@ namespace ZendaTra
                     if (message_parser.Is_Last_Message != 0)
                     {
                         Rule_Result_Struct Current_Rule_Event = new Rule_Result_Struct();
-                        for (int i = 0; i < Rules_Events_Data_List.Count; i += 0)
+                        for (int i = 0; i < Rules_Events_Data_List.Count; )
                         {
                             Current_Rule_Event.Rule_ID = (UInt16)Get_Next_Data(Rules_Events_Data_List, i, 2);
                             i += 2;
                             Current_Rule_Event.Event_ID = (UInt16)Get_Next_Data(Rules_Events_Data_List, i, 2);
                             i += 2;
-                            Current_Rule_Event.Rule_Time = (UInt32)Get_Next_Data(Rules_Events_Data_List, i, 4);
+                            Current_Rule_Event.Rule_Time = Get_Next_Data(Rules_Events_Data_List, i, 4);
                             i += 4;
                             Current_Rule_Event.Rule_Counter = (UInt16)Get_Next_Data(Rules_Events_Data_List, i, 2);
                             i += 2;
@@ -247,7 +247,7 @@ namespace ZendaTra
                 if (message_parser.Is_Last_Message != 0)
                 {
                     Param_Result_Struct Current_Param_Event = new Param_Result_Struct();
-                    for (int i = 0; i < Params_Events_Data_List.Count; i += 0)
+                    for (int i = 0; i < Params_Events_Data_List.Count; )
                     {
                         Current_Param_Event.Param_ID = (UInt16)Get_Next_Data(Params_Events_Data_List, i, 2);
                         i += 2;
@@ -280,9 +280,9 @@ namespace ZendaTra
                         String Value;
 
                         if (Show_Values_In_Hex_Format.Checked)
-                            Value = ((Int32)Current_Param_Event.Param_Last_Value).ToString("X");
+                            Value = Current_Param_Event.Param_Last_Value.ToString("X");
                         else
-                            Value = ((Int32)Current_Param_Event.Param_Last_Value).ToString();
+                            Value = Current_Param_Event.Param_Last_Value.ToString();
 
                         if (Always_Add_Parameter_Event_CheckBox.Checked == false)
                             SelectedRow = Get_Parameter_Event_Row_From_Parameter_ID(Current_Param_Event.Param_ID);
@@ -337,7 +337,7 @@ namespace ZendaTra
                     {
                         UInt16 Param_ID = (UInt16)Get_Next_Data(message_parser.Binary_Result_List, i, 2);
                         i += 2;
-                        UInt32 Param_Last_Value = (UInt32)Get_Next_Data(message_parser.Binary_Result_List, i, 4);
+                        UInt32 Param_Last_Value = Get_Next_Data(message_parser.Binary_Result_List, i, 4);
                         i += 4;
                         Byte Update_Source = (Byte)Get_Next_Data(message_parser.Binary_Result_List, i, 1);
                         i += 1;
@@ -346,9 +346,9 @@ namespace ZendaTra
                         String Value;
 
                         if (Show_Values_In_Hex_Format.Checked)
-                            Value = ((UInt32)Param_Last_Value).ToString("X");
+                            Value = Param_Last_Value.ToString("X");
                         else
-                            Value = ((UInt32)Param_Last_Value).ToString();
+                            Value = Param_Last_Value.ToString();
 
                         if (Always_Add_Parameter_Event_CheckBox.Checked == false)
                             SelectedRow = Get_Parameter_Event_Row_From_Parameter_ID(Param_ID);
@@ -401,7 +401,7 @@ namespace ZendaTra
                     {
                         UInt16 Param_ID = (UInt16)Get_Next_Data(message_parser.Binary_Result_List, i, 2);
                         i += 2;
-                        UInt32 Param_Last_Value = (UInt32)Get_Next_Data(message_parser.Binary_Result_List, i, 4);
+                        UInt32 Param_Last_Value = Get_Next_Data(message_parser.Binary_Result_List, i, 4);
                         i += 4;
                         Byte Update_Source = (Byte)Get_Next_Data(message_parser.Binary_Result_List, i, 1);
                         i += 1;
@@ -410,9 +410,9 @@ namespace ZendaTra
                         String Value;
 
                         if (Show_Values_In_Hex_Format.Checked)
-                            Value = ((UInt32)Param_Last_Value).ToString("X");
+                            Value = Param_Last_Value.ToString("X");
                         else
-                            Value = ((UInt32)Param_Last_Value).ToString();
+                            Value = Param_Last_Value.ToString();
 
                         if (Always_Add_Parameter_Event_CheckBox.Checked == false)
                             SelectedRow = Get_Parameter_Event_Row_From_Parameter_ID(Param_ID);
@@ -504,9 +504,9 @@ namespace ZendaTra
                             Current_Histogram.Histogram_Columns_List.Add(Current_Column);
                         }
 
-                        Int32 Position = Get_Histogram_Position_In_GUI_List((UInt16)Current_Histogram.Histogram_ID);
+                        Int32 Position = Get_Histogram_Position_In_GUI_List(Current_Histogram.Histogram_ID);
                         if (Position >= 0 && Histograms_Objects_List[Position].Update_Histogram_Values(Current_Histogram, Get_Time_In_Long_Format()) == false)
-                            Remove_Histogram_Object_From_GUI((UInt16)Current_Histogram.Histogram_ID);
+                            Remove_Histogram_Object_From_GUI(Current_Histogram.Histogram_ID);
                         else if (Position != -1)
                             continue;
                         //Create a GUI object

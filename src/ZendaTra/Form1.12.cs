@@ -404,7 +404,7 @@ namespace ZendaTra
                 uint result = 0;
                 while (Total_Data_Bytes != 0)
                 {
-                    result = ((uint)((uint)Data_List[Start_Pos]) | (uint)(result << 8));
+                    result = (uint)Data_List[Start_Pos] | (result << 8);
                     Start_Pos++;
                     Total_Data_Bytes--;
                 }

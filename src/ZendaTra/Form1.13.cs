@@ -124,7 +124,7 @@ namespace ZendaTra
         private string Get_Fault_Code_Description(UInt16 Fault_Code)
         {
             string Description = "";
-            Int32 Fault_Code_Type = (Int32)Fault_Code & (Int32)0xc000;
+            Int32 Fault_Code_Type = (Int32)Fault_Code & 0xc000;
             if (Fault_Code_Type == 0x0000) Description += "P";
             else if (Fault_Code_Type == 0x4000) Description += "C";
             else if (Fault_Code_Type == 0x8000) Description += "B";

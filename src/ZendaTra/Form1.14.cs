@@ -30,7 +30,7 @@ namespace ZendaTra
 
                     // Cell number for rule name is "1"
                     // Cell number for rule ID is "0"
-                    Rule_Name_String = Convert.ToString((String)Rules_Grid.Rows[Row_Number].Cells[1].Value);
+                    Rule_Name_String = (String)Rules_Grid.Rows[Row_Number].Cells[1].Value;
 
                     if (Rule_Name_String.Trim() != "")
                     {
@@ -122,7 +122,7 @@ namespace ZendaTra
                     int Row_Number = SelectedCells[0].RowIndex;
 
                  
-                    Histogram_Name_String = Convert.ToString((String)Histogram_Grid.Rows[Row_Number].Cells[1].Value);
+                    Histogram_Name_String = (String)Histogram_Grid.Rows[Row_Number].Cells[1].Value;
 
                     if (Histogram_Name_String.Trim() != "")
                     {
@@ -572,7 +572,7 @@ namespace ZendaTra
                     // Cell number for Parameter ID is "0"
                     // Cell number for Parameter Name is "1"
                     Parameter_Details.Parameter_ID = Convert.ToUInt16((String)DGVR.Cells[0].Value, 16);
-                    Parameter_Details.Parameter_Name = Convert.ToString((String)DGVR.Cells[1].Value);
+                    Parameter_Details.Parameter_Name = (String)DGVR.Cells[1].Value;
 
                     Histogram_App.Connected_Parameters_List.Add(Parameter_Details);
                 }

@@ -649,7 +649,7 @@ namespace ZendaTra
                 Histograms_Objects_List.Add(TempHistogramObj);
                 Update_Histograms_Objects_On_GUI();
                 Active_Histograms_Panel.Controls.Add(TempHistogramObj);
-                Total_Histograms_Event_Count_Label.Text = ((int)(Histograms_Objects_List.Count)).ToString();
+                Total_Histograms_Event_Count_Label.Text = Histograms_Objects_List.Count.ToString();
             }
         }
     }

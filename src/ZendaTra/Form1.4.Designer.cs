@@ -46,7 +46,7 @@ namespace ZendaTra
 
                     Param_ID = Convert.ToUInt16((string)Rules_Grid.Rows[Cell_Index].Cells[0].Value);
 
-                    Param_Name = Convert.ToString((string)Rules_Grid.Rows[Cell_Index].Cells[1].Value);
+                    Param_Name = (string)Rules_Grid.Rows[Cell_Index].Cells[1].Value;
 
                     if (Param_Name.Trim() != "")
                     {
@@ -80,7 +80,7 @@ namespace ZendaTra
                 {
                     this.Reset_Communication_Variabels();
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)(Param_ID), 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
 
                     this.Send_Delete_Rule_Command = true;
                     this.Set_Button_States(true);
@@ -102,7 +102,7 @@ namespace ZendaTra
                     this.Dont_Show_Message_Before_Delete = true;
                     this.Remove_Rule_Button_Click(null, null);
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)(Param_ID), 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
 
                     this.Send_Delete_Rule_Command = true;
                     this.Set_Button_States(true);
@@ -150,7 +150,7 @@ namespace ZendaTra
             else if (Menu_Item.Name == "Load_Rule_From_Device")
             {
                 this.Reset_Communication_Variabels();
-                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)Param_ID, 0));
+                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
                 this.Send_Load_Rules_Command = true;
                 this.Set_Button_States(true);
             }
@@ -265,7 +265,7 @@ namespace ZendaTra
 
                     Histogram_ID = Convert.ToUInt16((string)Histogram_Grid.Rows[Cell_Index].Cells[0].Value);
 
-                    Histogram_Name = Convert.ToString((string)Histogram_Grid.Rows[Cell_Index].Cells[1].Value);
+                    Histogram_Name = (string)Histogram_Grid.Rows[Cell_Index].Cells[1].Value;
 
                     if (Histogram_Name.Trim() != "")
                     {
@@ -299,7 +299,7 @@ namespace ZendaTra
                 {
                     this.Reset_Communication_Variabels();
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)(Histogram_ID), 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, Histogram_ID, 0));
 
                     this.Send_Delete_Histogram_Command = true;
                     this.Set_Button_States(true);
@@ -321,7 +321,7 @@ namespace ZendaTra
                     this.Dont_Show_Message_Before_Delete = true;
                     this.Remove_Histogram_Button_Click(null, null);
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)(Histogram_ID), 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, Histogram_ID, 0));
 
                     this.Send_Delete_Histogram_Command = true;
                     this.Set_Button_States(true);
@@ -370,7 +370,7 @@ namespace ZendaTra
             {
                 this.Reset_Communication_Variabels();
 
-                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, (ushort)Histogram_ID, 0));
+                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Histogram_Command(this.Send_Data_Binary_CheckBox.Checked, Histogram_ID, 0));
 
                 this.Send_Load_Histograms_Command = true;
                 this.Set_Button_States(true);
@@ -679,7 +679,7 @@ namespace ZendaTra
                 {
                     Cell_Index = Selected_Cells_Collection[0].RowIndex;
 
-                    Param_Name = Convert.ToString((string)Parameters_Grid.Rows[Cell_Index].Cells[0].Value);
+                    Param_Name = (string)Parameters_Grid.Rows[Cell_Index].Cells[0].Value;
 
                     if (Param_Name.Trim() != "")
                     {

@@ -106,7 +106,7 @@ namespace ZendaTra
                 {
                     if ((Convert.ToUInt16((string)Param_In_Grid.Cells[1].Value, 16) == Param_ID) && (Convert.ToUInt32((string)Param_In_Grid.Cells[2].Value, 16) == Header_ID))
                     {
-                        return (Int32)Param_In_Grid.Index;
+                        return Param_In_Grid.Index;
                     }
                 }
                 catch (Exception) { continue; }
@@ -122,7 +122,7 @@ namespace ZendaTra
                 {
                     if (Convert.ToUInt16((string)Rule_In_Grid.Cells[0].Value) == Rule_ID)
                     {
-                        return (Int32)Rule_In_Grid.Index;
+                        return Rule_In_Grid.Index;
                     }
                 }
                 catch (Exception) { continue; }
@@ -340,7 +340,7 @@ namespace ZendaTra
                     Param_Row_Index = Selected_Cells[0].RowIndex;
                     Param_ID_Was_Selected = Convert.ToUInt16((string)Parameters_Grid.Rows[Param_Row_Index].Cells[1].Value, 16);
                     Header_ID_Was_Selected = Convert.ToUInt32((string)Parameters_Grid.Rows[Param_Row_Index].Cells[2].Value, 16);
-                    Parameter_Name = Convert.ToString((string)Parameters_Grid.Rows[Param_Row_Index].Cells[0].Value);
+                    Parameter_Name = (string)Parameters_Grid.Rows[Param_Row_Index].Cells[0].Value;
                     if (!Parameter_Name.Trim().Equals(""))
                     {
                         Parameter_Name = "\"" + Parameter_Name;
@@ -364,7 +364,7 @@ namespace ZendaTra
                 Answer = MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Parameter_Name + " From Device ?", "Dual MinoNia Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (Answer == DialogResult.No) { return; }
                 Reset_Communication_Variabels();
-                Commands_List.Add(Message_Builder.Prepare_Delete_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, (uint)Header_ID_Was_Selected, 0));
+                Commands_List.Add(Message_Builder.Prepare_Delete_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, Header_ID_Was_Selected, 0));
                 Send_Delete_Parameter_Command = true;
                 Set_Button_States(true);
             }
@@ -376,7 +376,7 @@ namespace ZendaTra
                 Reset_Communication_Variabels();
                 Dont_Show_Message_Before_Delete = true;
                 Remove_Parameter_Button_Click(null, null);
-                Commands_List.Add(Message_Builder.Prepare_Delete_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, (uint)Header_ID_Was_Selected, 0));
+                Commands_List.Add(Message_Builder.Prepare_Delete_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, Header_ID_Was_Selected, 0));
                 Send_Delete_Parameter_Command = true;
                 Set_Button_States(true);
             }
@@ -404,7 +404,7 @@ namespace ZendaTra
             else if (Selected_Menu.Name == Load_Param_From_Device.Name)
             {
                 Reset_Communication_Variabels();
-                Commands_List.Add(Message_Builder.Prepare_Load_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, (uint)Header_ID_Was_Selected, 0));
+                Commands_List.Add(Message_Builder.Prepare_Load_Can_Engine_Specific_Parameter_Command(Send_Data_Binary_CheckBox.Checked, Param_ID_Was_Selected, Header_ID_Was_Selected, 0));
                 Send_Load_Parameters_Command = true;
                 Set_Button_States(true);
             }

@@ -85,7 +85,7 @@ namespace ZendaTra
                         // Base-16 conversion turns "1A" back into 26. A null or non-hex cell
                         // throws and falls into the catch, which restores the no-choice state.
                         Choosen_Param_ID = Convert.ToUInt16((string)Params_Grid.Rows[Row_index].Cells[0].Value, 16);
-                        Choosen_Param_Name = Convert.ToString((string)Params_Grid.Rows[Row_index].Cells[1].Value);
+                        Choosen_Param_Name = (string)Params_Grid.Rows[Row_index].Cells[1].Value;
                         User_Click_On_Approve_Button = true;
                     }
                     catch (Exception)
