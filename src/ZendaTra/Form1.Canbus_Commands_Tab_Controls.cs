@@ -20,9 +20,8 @@ namespace ZendaTra
         /// Every right-click menu item uses the same Click handler, so that handler must tell items
         /// apart by sender.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponent_Canbus_Commands_Tab()
         {
-            //PART 5
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             //
             // Commands_To_Send_Grid

@@ -1,6 +1,6 @@
 /*
  * Creates every control of the main form, sets styles and handlers for the first few, then calls
- * InitializeComponentPart2 through Part8 in order.
+ * the InitializeComponent_ methods of the other pieces in page order.
  */
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,7 @@ namespace ZendaTra
     public partial class Form1 : Form
     {
         /// <summary>
-        /// The Part methods run last, after every control here has been created and its layout
+        /// The page methods run last, after every control here has been created and its layout
         /// suspended.
         /// </summary>
         private void InitializeComponent()
@@ -868,13 +868,13 @@ namespace ZendaTra
         	this.Load_Commands_Button.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         	this.Load_Commands_Button.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
         	this.toolTip1.SetToolTip(this.Load_Commands_Button, "Load Histograms From Device");
-        	this.InitializeComponentPart2();
-        	this.InitializeComponentPart3();
-        	this.InitializeComponentPart4();
-        	this.InitializeComponentPart5();
-        	this.InitializeComponentPart6();
-        	this.InitializeComponentPart7();
-        	this.InitializeComponentPart8();
+        	this.InitializeComponent_Parameters_Tab();
+        	this.InitializeComponent_Rules_Tab();
+        	this.InitializeComponent_Histogram_Tab();
+        	this.InitializeComponent_Canbus_Commands_Tab();
+        	this.InitializeComponent_Global_Settings_Tab();
+        	this.InitializeComponent_Event_Tabs();
+        	this.InitializeComponent_Fault_Codes_Tab_And_Status();
         }
     }
 }

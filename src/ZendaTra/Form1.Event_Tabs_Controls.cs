@@ -24,7 +24,7 @@ namespace ZendaTra
         /// Expects every control it touches to exist already: it only sets properties, adds child
         /// controls and wires Click handlers.
         /// </summary>
-        private void InitializeComponentPart7()
+        private void InitializeComponent_Event_Tabs()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
             this.Report_Params_When_FaultCode_Occures_Check_Box.Checked = true;

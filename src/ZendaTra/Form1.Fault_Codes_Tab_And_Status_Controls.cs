@@ -19,7 +19,7 @@ namespace ZendaTra
         /// The closing ResumeLayout and EndInit calls cover controls on every page, not just the
         /// pages set up here.
         /// </summary>
-        private void InitializeComponentPart8()
+        private void InitializeComponent_Fault_Codes_Tab_And_Status()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             Page7.TabIndex = 6;

@@ -4,7 +4,7 @@ namespace ZendaTra
     {
         #region Windows Form Designer generated code
 
-        private void InitializeComponentPart4()
+        private void InitializeComponent_Histogram_Tab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             // 

@@ -20,7 +20,7 @@ namespace ZendaTra
         /// Checkbox columns in the parameters grid store the strings "1" and "0". Every right-click
         /// menu item shares one click handler, so that handler must tell the items apart by sender.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeComponent_Parameters_Tab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -8,7 +8,7 @@ namespace ZendaTra
     public partial class Form1 : Form
     {
         #region Auto Generated
-        private void InitializeComponentPart3()
+        private void InitializeComponent_Rules_Tab()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
 
