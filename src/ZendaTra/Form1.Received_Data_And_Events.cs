@@ -209,8 +209,7 @@ namespace ZendaTra
                                 CurrentRow.Cells[5].Value = Get_Time_In_Long_Format();
 
                                 Rules_Events_Grid.CurrentCell = Rules_Events_Grid.Rows[CurrentRow.Index].Cells[0];
-                                Int32 EventsCount = Rules_Events_Grid.RowCount;
-                                Total_Rules_Event_Count_Label.Text = EventsCount.ToString();
+                                Total_Rules_Event_Count_Label.Text = Rules_Events_Grid.RowCount.ToString();
                             }
                             else
                             {
@@ -302,8 +301,7 @@ namespace ZendaTra
                             CurrentRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Current_Param_Event.Param_Update_Source);
 
                             Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[CurrentRow.Index].Cells[0];
-                            Int32 EventsCount = Parameters_Events_Grid.RowCount;
-                            Total_Parameters_Event_Count_Label.Text = EventsCount.ToString();
+                            Total_Parameters_Event_Count_Label.Text = Parameters_Events_Grid.RowCount.ToString();
                         }
                         else
                         {
@@ -312,8 +310,7 @@ namespace ZendaTra
                             SelectedRow.Cells[5].Value = Get_Parameter_Report_Type_Name(message_parser.Current_Message_Type);//Report Type
                             SelectedRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Current_Param_Event.Param_Update_Source);
                         }
-                        Color CurrentColor = Get_Parameter_Row_Color_According_To_Message_Type(message_parser.Current_Message_Type);
-                        SelectedRow.DefaultCellStyle.ForeColor = CurrentColor;
+                        SelectedRow.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type(message_parser.Current_Message_Type);
                     }
 
                     Parameters_Events_Grid.Refresh();
@@ -368,8 +365,7 @@ namespace ZendaTra
                             CurrentRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Update_Source);
 
                             Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[CurrentRow.Index].Cells[0];
-                            Int32 EventsCount = Parameters_Events_Grid.RowCount;
-                            Total_Parameters_Event_Count_Label.Text = EventsCount.ToString();
+                            Total_Parameters_Event_Count_Label.Text = Parameters_Events_Grid.RowCount.ToString();
                         }
                         else
                         {
@@ -378,8 +374,7 @@ namespace ZendaTra
                             SelectedRow.Cells[5].Value = Get_Parameter_Report_Type_Name((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_On);//Report Type
                             SelectedRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Update_Source);
                         }
-                        Color CurrentColor = Get_Parameter_Row_Color_According_To_Message_Type((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_On);
-                        SelectedRow.DefaultCellStyle.ForeColor = CurrentColor;
+                        SelectedRow.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_On);
                     }
 
                     Parameters_Events_Grid.Refresh();
@@ -432,8 +427,7 @@ namespace ZendaTra
                             CurrentRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Update_Source);
 
                             Parameters_Events_Grid.CurrentCell = Parameters_Events_Grid.Rows[CurrentRow.Index].Cells[0];
-                            Int32 EventsCount = Parameters_Events_Grid.RowCount;
-                            Total_Parameters_Event_Count_Label.Text = EventsCount.ToString();
+                            Total_Parameters_Event_Count_Label.Text = Parameters_Events_Grid.RowCount.ToString();
                         }
                         else
                         {
@@ -442,8 +436,7 @@ namespace ZendaTra
                             SelectedRow.Cells[5].Value = Get_Parameter_Report_Type_Name((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_Off);//Report Type
                             SelectedRow.Cells[6].Value = Get_Parameter_Update_Source_Description(Update_Source);
                         }
-                        Color CurrentColor = Get_Parameter_Row_Color_According_To_Message_Type((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_Off);
-                        SelectedRow.DefaultCellStyle.ForeColor = CurrentColor;
+                        SelectedRow.DefaultCellStyle.ForeColor = Get_Parameter_Row_Color_According_To_Message_Type((Int32)Parameter_Type_Sent_To_PC.Parameter_Special_Turns_Front_Turn_Signal_Off);
                     }
 
                     Parameters_Events_Grid.Refresh();
@@ -483,12 +476,12 @@ namespace ZendaTra
                         Current_Histogram.Histogram_Report_Message_Type = message_parser.Current_Message_Type;
                         for (UInt32 p = 0; p < Current_Histogram.Histogram_Total_Params; p++)
                         {
-                            HistogramParameter temp = new HistogramParameter();
+                            HistogramParameter Related_Param = new HistogramParameter();
                             UInt16 Param_ID = (UInt16)Get_Next_Data(Histograms_Last_Values_Data_List, i, 2);
-                            temp.Parameter_ID = Param_ID;
+                            Related_Param.Parameter_ID = Param_ID;
                             i += 2;
-                            temp.Parameter_Name = Get_Parameter_Name_From_Parameter_ID(Param_ID);
-                            Current_Histogram.Histogram_Related_Params_List.Add(temp);
+                            Related_Param.Parameter_Name = Get_Parameter_Name_From_Parameter_ID(Param_ID);
+                            Current_Histogram.Histogram_Related_Params_List.Add(Related_Param);
                         }
                         for (Int32 j = 0; j < Current_Histogram.Histogram_Total_Columns; j++)
                         {
@@ -516,8 +509,7 @@ namespace ZendaTra
                         //Generate all GUI Icons for each object:
                         Update_Histograms_Objects_On_GUI();
                         Active_Histograms_Panel.Controls.Add(NewHistObj);
-                        Int32 HistogramCount = Histograms_Objects_List.Count;
-                        Total_Histograms_Event_Count_Label.Text = HistogramCount.ToString();
+                        Total_Histograms_Event_Count_Label.Text = Histograms_Objects_List.Count.ToString();
                     }
                     Histograms_Last_Values_Data_List.Clear();
                     return true;

@@ -453,32 +453,32 @@ namespace ZendaTra
 
         private bool Process_Recieved_Version_Information(List<byte> Data_List)
         {
-            INCOMING_MESSAGE_PARSER.Message_Parser_Class obj = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
+            INCOMING_MESSAGE_PARSER.Message_Parser_Class Message_Parser = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
 
-            if (obj.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.VERSION_INFORMATION_MESSAGE_HEADER,
+            if (Message_Parser.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.VERSION_INFORMATION_MESSAGE_HEADER,
                                               Data_List,
                                               Star_Link_Type_Combo.SelectedIndex == 0))
             {
                 ENET3.Send_ACK_Or_NCK(PortConection, true);
 
-                if (obj.Try_To_Parse_Message(Data_List,
+                if (Message_Parser.Try_To_Parse_Message(Data_List,
                                              false,
                                              Star_Link_Type_Combo.SelectedIndex == 0))
                 {
-                    if (obj.Binary_Result_List.Count >= 4)  //if could parse the data , display it in status bar
+                    if (Message_Parser.Binary_Result_List.Count >= 4)  //if could parse the data , display it in status bar
                     {
                         int First, Sec;
 
-                        string str1;
-                        string str2;
+                        string Hardware_Version;
+                        string Software_Version;
                         string display_text;
 
-                        First = obj.Binary_Result_List[0];
-                        Sec = obj.Binary_Result_List[1];
-                        str2 = First.ToString() + "." + Sec.ToString("00");
-                        First = obj.Binary_Result_List[3];
-                        Sec = obj.Binary_Result_List[2];
-                        str1 = Sec.ToString() + "." + First.ToString("00");
+                        First = Message_Parser.Binary_Result_List[0];
+                        Sec = Message_Parser.Binary_Result_List[1];
+                        Software_Version = First.ToString() + "." + Sec.ToString("00");
+                        First = Message_Parser.Binary_Result_List[3];
+                        Sec = Message_Parser.Binary_Result_List[2];
+                        Hardware_Version = Sec.ToString() + "." + First.ToString("00");
 
                         if (Star_Link_Type_Combo.SelectedIndex == 0)
                         {
@@ -489,7 +489,7 @@ namespace ZendaTra
                             display_text = "ECAN3e2";
                         }
 
-                        Version_Status_Label.Text = display_text + " " + "SV: " + str2 + " , " + "HV: " + str1;
+                        Version_Status_Label.Text = display_text + " " + "SV: " + Software_Version + " , " + "HV: " + Hardware_Version;
                         Status_Label.Text = "The Unit Is Connected";
                         Device_Connection_Status = Connection_Status.Connected;
 
@@ -510,9 +510,9 @@ namespace ZendaTra
             }
             else
             {
-                INCOMING_MESSAGE_PARSER.Message_Parser_Class obj = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
+                INCOMING_MESSAGE_PARSER.Message_Parser_Class Message_Parser = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
 
-                if (obj.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_CAN_ENGINE_PARAMS_MESSAGE_HEADER,
+                if (Message_Parser.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_CAN_ENGINE_PARAMS_MESSAGE_HEADER,
                                               Data_List,
                                               Star_Link_Type_Combo.SelectedIndex == 0))
                 {
@@ -521,16 +521,16 @@ namespace ZendaTra
                     Send_Command_Timeout_Timer = 250;
                     Send_Command_Total_Retries = 0;
 
-                    List<byte> tmp = new List<byte>();
+                    List<byte> Message_Copy = new List<byte>();
 
                     for (int i = 0; i < Data_List.Count; i++)
                     {
-                        tmp.Add(Data_List[i]);
+                        Message_Copy.Add(Data_List[i]);
                     }
 
-                    Recieved_Messages_List.Add(tmp);
+                    Recieved_Messages_List.Add(Message_Copy);
 
-                    if (obj.Is_Last_Message != 0)
+                    if (Message_Parser.Is_Last_Message != 0)
                     {
                         List<byte> Raw_Data = new List<byte>();
 
@@ -542,10 +542,10 @@ namespace ZendaTra
 
                         while (j < Recieved_Messages_List.Count)
                         {
-                            obj.Try_To_Parse_Message(Recieved_Messages_List[j],
+                            Message_Parser.Try_To_Parse_Message(Recieved_Messages_List[j],
                                                      true,
                                                      Star_Link_Type_Combo.SelectedIndex == 0);
-                            Raw_Data.AddRange(obj.Binary_Result_List);
+                            Raw_Data.AddRange(Message_Parser.Binary_Result_List);
 
                             j++;
                         }
@@ -630,8 +630,8 @@ namespace ZendaTra
             }
             else
             {
-                INCOMING_MESSAGE_PARSER.Message_Parser_Class obj = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
-                if (obj.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_RULES_MESSAGE_HEADER,
+                INCOMING_MESSAGE_PARSER.Message_Parser_Class Message_Parser = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
+                if (Message_Parser.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_RULES_MESSAGE_HEADER,
                                               Data_List,
                                               Star_Link_Type_Combo.SelectedIndex == 0))
                 {
@@ -640,16 +640,16 @@ namespace ZendaTra
                     Send_Command_Timeout_Timer = 250;
                     Send_Command_Total_Retries = 0;
 
-                    List<byte> tmp = new List<byte>();
+                    List<byte> Message_Copy = new List<byte>();
 
                     for (int i = 0; i < Data_List.Count; i++)
                     {
-                        tmp.Add(Data_List[i]);
+                        Message_Copy.Add(Data_List[i]);
                     }
 
-                    Recieved_Messages_List.Add(tmp);
+                    Recieved_Messages_List.Add(Message_Copy);
 
-                    if (obj.Is_Last_Message != 0)
+                    if (Message_Parser.Is_Last_Message != 0)
                     {
                         List<byte> Raw_Data = new List<byte>();
 
@@ -661,10 +661,10 @@ namespace ZendaTra
 
                         while (j < Recieved_Messages_List.Count)
                         {
-                            obj.Try_To_Parse_Message(Recieved_Messages_List[j],
+                            Message_Parser.Try_To_Parse_Message(Recieved_Messages_List[j],
                                                      true,
                                                      Star_Link_Type_Combo.SelectedIndex == 0);
-                            Raw_Data.AddRange(obj.Binary_Result_List);
+                            Raw_Data.AddRange(Message_Parser.Binary_Result_List);
 
                             j++;
                         }
@@ -672,14 +672,14 @@ namespace ZendaTra
                         if (Raw_Data.Count > 0)
                         {
                             Rule_Struct param;
-                            CAN_Engine_Base_Object tmp_object;
+                            CAN_Engine_Base_Object Rule_Object;
                             List<Rule_Struct> Temp_List = new List<Rule_Struct>();
                             List<byte> tmp_Data_List = new List<byte>();
 
                             byte byte_object;
                             int byte_object_index;
 
-                            string tmp_str;
+                            string Binary_Data_Text;
 
                             do
                             {
@@ -723,19 +723,17 @@ namespace ZendaTra
                                     }
                                 }
 
-                                tmp_object = Get_Object_From_Binary_Data(tmp_Data_List);
+                                Rule_Object = Get_Object_From_Binary_Data(tmp_Data_List);
 
-                                if (tmp_object != null)
+                                if (Rule_Object != null)
                                 {
-                                    if (!tmp_object.Get_Error())
+                                    if (!Rule_Object.Get_Error())
                                     {
-                                        param.Rule_Equation = tmp_object.Get_Display_Text();
+                                        param.Rule_Equation = Rule_Object.Get_Display_Text();
 
-                                        tmp_str = tmp_object.Get_Binary_Data();
+                                        Binary_Data_Text = Rule_Object.Get_Binary_Data();
 
-                                        param.Rule_Binary_Data_As_Text = tmp_str;
-
-                                        param.Rule_Binary_Data_As_Text = Message_Parser_Class.Convert_String_To_Hex(tmp_str);
+                                        param.Rule_Binary_Data_As_Text = Message_Parser_Class.Convert_String_To_Hex(Binary_Data_Text);
 
                                         Temp_List.Add(param);
                                     }
@@ -763,9 +761,9 @@ namespace ZendaTra
             }
             else
             {
-                INCOMING_MESSAGE_PARSER.Message_Parser_Class obj = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
+                INCOMING_MESSAGE_PARSER.Message_Parser_Class Message_Parser = new INCOMING_MESSAGE_PARSER.Message_Parser_Class();
 
-                if (obj.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_HISTOGRAMS_MESSAGE_HEADER,
+                if (Message_Parser.Check_If_Message_Is_Match((int)PROTOCOL_MESSANGES.MESSAGES_HEADER_ID.UPLOAD_HISTOGRAMS_MESSAGE_HEADER,
                                               Data_List,
                                               Star_Link_Type_Combo.SelectedIndex == 0))
                 {
@@ -774,16 +772,16 @@ namespace ZendaTra
                     Send_Command_Timeout_Timer = 250;
                     Send_Command_Total_Retries = 0;
 
-                    List<byte> tmp = new List<byte>();
+                    List<byte> Message_Copy = new List<byte>();
 
                     for (int i = 0; i < Data_List.Count; i++)
                     {
-                        tmp.Add(Data_List[i]);
+                        Message_Copy.Add(Data_List[i]);
                     }
 
-                    Recieved_Messages_List.Add(tmp);
+                    Recieved_Messages_List.Add(Message_Copy);
 
-                    if (obj.Is_Last_Message != 0)
+                    if (Message_Parser.Is_Last_Message != 0)
                     {
                         List<byte> Raw_Data = new List<byte>();
 
@@ -795,10 +793,10 @@ namespace ZendaTra
 
                         while (j < Recieved_Messages_List.Count)
                         {
-                            obj.Try_To_Parse_Message(Recieved_Messages_List[j],
+                            Message_Parser.Try_To_Parse_Message(Recieved_Messages_List[j],
                                                      true,
                                                      Star_Link_Type_Combo.SelectedIndex == 0);
-                            Raw_Data.AddRange(obj.Binary_Result_List);
+                            Raw_Data.AddRange(Message_Parser.Binary_Result_List);
 
                             j++;
                         }
@@ -807,8 +805,8 @@ namespace ZendaTra
                         {
                             Histogram_Parameter_Struct param;
 
-                            uint param_ID;
-                            int xxx;
+                            uint Remaining_Related_Params;
+                            int Related_Params_Count;
 
                             byte byte_data;
 
@@ -839,22 +837,22 @@ namespace ZendaTra
 
                                 param.Histogram_Name = Get_Histogram_Name_From_Histogram_ID(param.Histogram_ID);
 
-                                xxx = (int)byte_data;
+                                Related_Params_Count = (int)byte_data;
 
-                                if (xxx > 0)
+                                if (Related_Params_Count > 0)
                                 {
-                                    param_ID = (uint)xxx;
+                                    Remaining_Related_Params = (uint)Related_Params_Count;
 
                                     do
                                     {
-                                        ushort u_val;
-                                        u_val = (ushort)Get_Next_Data(Raw_Data, index, 2);
+                                        ushort Related_Param_ID;
+                                        Related_Param_ID = (ushort)Get_Next_Data(Raw_Data, index, 2);
                                         index += 2;
-                                        param.Connected_Parameters_List.Add(param.Get_Related_Parameter_By_Parameter_ID(u_val, Params_List));
+                                        param.Connected_Parameters_List.Add(param.Get_Related_Parameter_By_Parameter_ID(Related_Param_ID, Params_List));
 
-                                        param_ID--;
+                                        Remaining_Related_Params--;
                                     }
-                                    while (param_ID > 0);
+                                    while (Remaining_Related_Params > 0);
                                 }
 
                                 Update_Recieved_Histogram_From_Comm(param);
