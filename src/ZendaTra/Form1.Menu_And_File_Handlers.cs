@@ -204,14 +204,9 @@ namespace ZendaTra
                 {
                     Reset_Communication_Variabels();
 
-                    byte Use_Hdlc = 0;
+                    bool Zaltazo_Protocol = Star_Link_Type_Combo.SelectedIndex == 0;
 
-                    if (Star_Link_Type_Combo.SelectedIndex == 0)
-                    {
-                        Use_Hdlc = 1;
-                    }//if (Star_Link_Type_Combo.SelectedIndex == 0)
-
-                    if (ENET3.Send_Command_To_Comm(PortConection, Message_Builder.Prepare_Start_Version_Upgrade_Command(true, 0), Use_Hdlc != 0))
+                    if (ENET3.Send_Command_To_Comm(PortConection, Message_Builder.Prepare_Start_Version_Upgrade_Command(true, 0), Zaltazo_Protocol))
                     {
                         ENET3.Do_Init();
                         ENET3.Process_Version_Upgrade_Protocol = true;
@@ -219,7 +214,7 @@ namespace ZendaTra
 
                         Upgrade_Progress_Calculator = null;
                         Upgrade_Progress_Calculator = new VERSION_UPGRADE_PROGRESS(Vesrion_Upgrade_File_Name, Vesrion_Upgrade_Section_Name);
-                    }//if (ENET3.Send_Command_To_Comm(PortConection, Message_Builder.Prepare_Start_Version_Upgrade_Command(true, 0), Use_Hdlc != 0))
+                    }//if (ENET3.Send_Command_To_Comm(PortConection, Message_Builder.Prepare_Start_Version_Upgrade_Command(true, 0), Zaltazo_Protocol))
                 }
                 else
                 {
@@ -238,20 +233,20 @@ namespace ZendaTra
 
         private void About_Button_Click(object sender, EventArgs e)
         {
-            string str = "";
+            string About_Text = "";
             const string Space = "            ";
 
-            str += Space + "CAN Engine Configuration Application" + Space + "\n";
-            str += "                                                                              " + "\n";
-            str += Space + "Major Version Number :  " + 2 + "\n";
-            str += "                                                                              " + "\n";
-            str += Space + "Minor Version Number :  " + 0.ToString("00") + "\n";
-            str += "                                                                              " + "\n";
-            str += Space + "Copyright (c) Sample Devices Ltd,2012                    " + "\n";
-            str += "                                                                              " + "\n";
-            str += Space + "http://www.sampledevices.example" + "\n";
+            About_Text += Space + "CAN Engine Configuration Application" + Space + "\n";
+            About_Text += "                                                                              " + "\n";
+            About_Text += Space + "Major Version Number :  " + 2 + "\n";
+            About_Text += "                                                                              " + "\n";
+            About_Text += Space + "Minor Version Number :  " + 0.ToString("00") + "\n";
+            About_Text += "                                                                              " + "\n";
+            About_Text += Space + "Copyright (c) Sample Devices Ltd,2012                    " + "\n";
+            About_Text += "                                                                              " + "\n";
+            About_Text += Space + "http://www.sampledevices.example" + "\n";
 
-            MessageBox.Show(str, "ZendaTra",
+            MessageBox.Show(About_Text, "ZendaTra",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
         }//******************************************************************
 
@@ -387,29 +382,29 @@ namespace ZendaTra
             {
                 try
                 {
-                    List<string> Commands_List = null;
+                    List<string> Server_Commands = null;
                     StreamWriter Commands_File = null;
                     Global_Params_Struct Params_Object = Get_Global_Parameters_Object_From_GUI();
 
-                    byte AckNakChannelType = (byte)(Star_Link_Type_Combo.SelectedIndex == 0 ? 1 : 0);
+                    bool Zaltazo_Protocol = Star_Link_Type_Combo.SelectedIndex == 0;
                     uint MaxMsgSize = (uint)Send_Params_Max_Message_Size.Value;
                     ushort DashReportTimeDiff = (ushort)DashBoard_Report_Time_Diff.Value;
                     ushort DashReportTotalTime = (ushort)DashBoard_Report_Total_Time.Value;
 
-                    Commands_List = Message_Builder.Create_All_Serevr_Commands(Params_List, Rules_List, Histograms_List, Periodic_Commands_List,
+                    Server_Commands = Message_Builder.Create_All_Serevr_Commands(Params_List, Rules_List, Histograms_List, Periodic_Commands_List,
                                                     Params_Object.Get_Params_As_Binary_List(),
                                                     Get_Command_To_Send_Details_From_GUI(),
                                                     DashReportTotalTime, DashReportTimeDiff, (byte)Device_ID_Numeric.Value,
-                                                    (int)MaxMsgSize, false, AckNakChannelType != 0);
-                    if ((Commands_List != null) && (Commands_List.Count > 0))
+                                                    (int)MaxMsgSize, false, Zaltazo_Protocol);
+                    if ((Server_Commands != null) && (Server_Commands.Count > 0))
                     {
                         using (Commands_File = new StreamWriter(Save_File_Dlg.FileName))
                         {
                             Commands_File.AutoFlush = true;
                             Commands_File.BaseStream.Position = 0;
 
-                            for (int i = 0; i < Commands_List.Count; i++)
-                                Commands_File.WriteLine(Commands_List[i]);
+                            for (int i = 0; i < Server_Commands.Count; i++)
+                                Commands_File.WriteLine(Server_Commands[i]);
 
                         }
 
@@ -420,7 +415,7 @@ namespace ZendaTra
                     {
                         MessageBox.Show("Have Error In Application Data Can't Create Server Commands.", "ZendaTra Error",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    }//if ((Commands_List != null) && (Commands_List.Count > 0))
+                    }//if ((Server_Commands != null) && (Server_Commands.Count > 0))
                 }
                 catch (Exception)
                 {

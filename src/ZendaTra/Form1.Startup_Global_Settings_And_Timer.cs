@@ -14,8 +14,8 @@ namespace ZendaTra
         //======================================================================
         private void On_Load(object sender, EventArgs e)
         {
-            int w = 2;
-            int b = 0;
+            int Major_Version = 2;
+            int Minor_Version = 0;
 
             GetAvailableComPorts();
              Reset_Communication_Variabels();
@@ -85,7 +85,7 @@ namespace ZendaTra
             Histograms_Objects_List = new List<Histogram_Object>();
             Device_Connection_Status = E_DEVICE_CONNECTION_STATUS.E_DISCONNECTED;
 
-            this.Text = "ZendaTra Version: " + w + "." + b.ToString("00");
+            this.Text = "ZendaTra Version: " + Major_Version + "." + Minor_Version.ToString("00");
            
             Change_Edit_Rule_TextBox_State(false);
             Calcultae_Column_Range(null,null);
@@ -354,7 +354,7 @@ namespace ZendaTra
         {
             Process_Leds();
             ENET3_Manage.Process_Message_Result res;
-            int i, Message_Result;
+            int Progress_Percent, Result_Code;
 
             if (Send_Version_Upgrade_Command == false)
             {
@@ -389,14 +389,14 @@ namespace ZendaTra
                     else if ((ENET3.Read_Data_From_Comm(PortConection) == true))
                     {
                         res = Process_Recieved_Message(ENET3.Incoming_Data_Buffer);
-                        Message_Result = res.Message_Result;
+                        Result_Code = res.Message_Result;
 
-                        switch (Message_Result)
+                        switch (Result_Code)
                         {
-                            case 1:
+                            case (int)Message_Result.Succes:
                             case 2:
 
-                                if (Message_Result == 2)
+                                if (Result_Code == 2)
                                     ENET3.Send_ACK_Or_NCK(PortConection, true);
 
                                 // We Increment The Commands postion here and check again position
@@ -413,18 +413,18 @@ namespace ZendaTra
                                 } // if (Commands_List_Position >= Commands_List.Count)
                                 else
                                 {
-                                    i = (Commands_List_Position * 100) / Commands_List.Count;
+                                    Progress_Percent = (Commands_List_Position * 100) / Commands_List.Count;
                                     // There Still Commands You Need To Send
-                                    Status_Label.Text = Convert.ToDecimal(i) + " % ";
-                                    Progress_Status_Bar.Value = i;
+                                    Status_Label.Text = Convert.ToDecimal(Progress_Percent) + " % ";
+                                    Progress_Status_Bar.Value = Progress_Percent;
                                     Send_Command_Timeout_Timer = 0;
                                     Send_Command_Total_Retries = 0;                                
                                 } // else
                                 break;
 
-                            case 3:
+                            case (int)Message_Result.Fail:
                             case 4:
-                                if (Message_Result == 4)
+                                if (Result_Code == 4)
                                     ENET3.Send_ACK_Or_NCK(PortConection, true);
                                 // Error On Send Command Alert To User
                                 Reset_Communication_Variabels();
