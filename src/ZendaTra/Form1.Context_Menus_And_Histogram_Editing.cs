@@ -328,8 +328,8 @@ namespace ZendaTra
                 }
                 else
                 {
-                    int Max_Length = 10;
-                    MessageBox.Show("Software Support In Maximum " + Max_Length.ToString() + " Histograms", "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    int Max_Histograms = 10;
+                    MessageBox.Show("Software Support In Maximum " + Max_Histograms.ToString() + " Histograms", "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else

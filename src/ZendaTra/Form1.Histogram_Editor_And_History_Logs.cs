@@ -78,17 +78,17 @@ namespace ZendaTra
         private void Add_Main_Parameter_To_Histogram_Button_Click(object sender, EventArgs e)
         {
             bool Approved = true;
-            ushort Dev_ID;
+            ushort Choosen_ID;
 
             Show_Simple_Params_Dlg Dialog = new Show_Simple_Params_Dlg(Params_List);
             if (Dialog.ShowDialog(this) == DialogResult.Cancel)
             {
                 if (Dialog.User_Click_On_Approve_Button == Approved)
                 {
-                    Dev_ID = Dialog.Choosen_Param_ID;
-                    if (Dev_ID != 0xFFFF)
+                    Choosen_ID = Dialog.Choosen_Param_ID;
+                    if (Choosen_ID != 0xFFFF)
                     {
-                        Histogram_Main_Parameter_ID_Textbox.Text = Dev_ID.ToString("X");
+                        Histogram_Main_Parameter_ID_Textbox.Text = Choosen_ID.ToString("X");
                     }
                 }
             }
@@ -144,18 +144,18 @@ namespace ZendaTra
 
         private void Remove_Related_Parameter_From_Histogram_Button_Click(object sender, EventArgs e)
         {
-            string Response;
+            string Parameter_Name_String;
 
             if ((Histogram_Parameters_Grid.CurrentCell != null) && (Histogram_Parameters_Grid.CurrentCell.RowIndex < Histogram_Parameters_Grid.RowCount))
             {
-                Response = Convert.ToString(Histogram_Parameters_Grid.Rows[Histogram_Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value);
-                if (Response.Trim() != "")
+                Parameter_Name_String = Convert.ToString(Histogram_Parameters_Grid.Rows[Histogram_Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value);
+                if (Parameter_Name_String.Trim() != "")
                 {
-                    Response = "\"" + Response;
-                    Response = Response + "\"";
+                    Parameter_Name_String = "\"" + Parameter_Name_String;
+                    Parameter_Name_String = Parameter_Name_String + "\"";
                 }
 
-                if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Response + " From Histogram Parameters List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Parameter_Name_String + " From Histogram Parameters List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Histogram_Parameters_Grid.Rows.RemoveAt(Histogram_Parameters_Grid.CurrentCell.RowIndex);
                 }
@@ -168,7 +168,7 @@ namespace ZendaTra
 
         private void On_Histogram_Grid_Click(object sender, DataGridViewCellEventArgs e)
         {
-            int i, Column;
+            int i, Param_Index;
             Set_Histogram_Params_To_Defaults();
 
             if ((Histogram_Grid.CurrentCell != null) && 
@@ -189,12 +189,12 @@ namespace ZendaTra
                         Histogram_Total_Columns_Numeric.Value = (decimal)Histograms_List[i].Total_Columns; 
                         Histogram_Time_Interval_Numeric.Value = (decimal)Histograms_List[i].Time_Interval; 
 
-                        for (Column = 0; Column < Histograms_List[i].Connected_Parameters_List.Count; Column++)
+                        for (Param_Index = 0; Param_Index < Histograms_List[i].Connected_Parameters_List.Count; Param_Index++)
                         {
                             int AddRowIndex = Histogram_Parameters_Grid.Rows.Add();
                             DataGridViewRow DataRow = Histogram_Parameters_Grid.Rows[AddRowIndex];
-                            DataRow.Cells[0].Value = Histograms_List[i].Connected_Parameters_List[Column].Parameter_ID.ToString("X");
-                            DataRow.Cells[1].Value = Histograms_List[i].Connected_Parameters_List[Column].Parameter_Name;
+                            DataRow.Cells[0].Value = Histograms_List[i].Connected_Parameters_List[Param_Index].Parameter_ID.ToString("X");
+                            DataRow.Cells[1].Value = Histograms_List[i].Connected_Parameters_List[Param_Index].Parameter_Name;
   
                             Histogram_Parameters_Grid.CurrentCell = Histogram_Parameters_Grid.Rows[DataRow.Index].Cells[0];
                         }
@@ -598,8 +598,8 @@ namespace ZendaTra
 
             if (CommandDetails != null)
             {
-                byte Link_Type = (byte)((Star_Link_Type_Combo.SelectedIndex == 0) ? 1 : 0);
-                Result = Message_Builder.Prepare_Start_To_Send_Message_Command(CommandDetails, false, (byte)Device_ID_Numeric.Value, (Link_Type != 0), true);
+                bool Zaltazo_Protocol = (Star_Link_Type_Combo.SelectedIndex == 0);
+                Result = Message_Builder.Prepare_Start_To_Send_Message_Command(CommandDetails, false, (byte)Device_ID_Numeric.Value, Zaltazo_Protocol, true);
                 Command_To_Send_Result_Command_TextBox.Text = Result;
             }
             else

@@ -97,11 +97,11 @@ namespace ZendaTra
 
         private DataGridViewRow Get_Parameter_Event_Row_From_Parameter_ID(UInt16 Parameter_ID)
         {
-            foreach (DataGridViewRow New_Dat in Parameters_Events_Grid.Rows)
+            foreach (DataGridViewRow Row in Parameters_Events_Grid.Rows)
             {
                 try
                 {
-                    if (Convert.ToUInt16((string)New_Dat.Cells[0].Value, 16) == Parameter_ID) return New_Dat;
+                    if (Convert.ToUInt16((string)Row.Cells[0].Value, 16) == Parameter_ID) return Row;
                 }
                 catch (Exception) { break; }
             }
@@ -110,11 +110,11 @@ namespace ZendaTra
 
         private DataGridViewRow Get_Rule_Event_Row_From_Rule_ID(UInt16 Rule_ID, UInt16 Event_ID)
         {
-            foreach (DataGridViewRow New_Dat in Rules_Events_Grid.Rows)
+            foreach (DataGridViewRow Row in Rules_Events_Grid.Rows)
             {
                 try
                 {
-                    if ((Convert.ToUInt16((string)New_Dat.Cells[0].Value) == Rule_ID) && (Convert.ToUInt16((string)New_Dat.Cells[2].Value, 16) == Event_ID)) return New_Dat;
+                    if ((Convert.ToUInt16((string)Row.Cells[0].Value) == Rule_ID) && (Convert.ToUInt16((string)Row.Cells[2].Value, 16) == Event_ID)) return Row;
                 }
                 catch (Exception) { break; }
             }
@@ -148,30 +148,30 @@ namespace ZendaTra
 
         private string Get_Rule_Name_From_Rule_ID(UInt16 Rule_ID)
         {
-            string Event_Name = "Unknown Rule Name";
+            string Rule_Name = "Unknown Rule Name";
             for (int i = 0; i < Rules_List.Count; i++)
             {
                 if (Rules_List[i].Rule_ID == Rule_ID)
                 {
-                    Event_Name = Rules_List[i].Rule_Name;
+                    Rule_Name = Rules_List[i].Rule_Name;
                     break;
                 }
             }
-            return Event_Name;
+            return Rule_Name;
         }
 
         private string Get_Histogram_Name_From_Histogram_ID(UInt16 Histogram_ID)
         {
-            string Histogram_Parameter_Name = "Unknown Histogram Name";
+            string Histogram_Name = "Unknown Histogram Name";
             for (int i = 0; i < Histograms_List.Count; i++)
             {
                 if (Histograms_List[i].Histogram_ID == Histogram_ID)
                 {
-                    Histogram_Parameter_Name = Histograms_List[i].Histogram_Name;
+                    Histogram_Name = Histograms_List[i].Histogram_Name;
                     break;
                 }
             }
-            return Histogram_Parameter_Name;
+            return Histogram_Name;
         }
 
         private string Get_Periodic_Command_Name_From_Command_ID(byte Command_ID)
@@ -199,8 +199,8 @@ namespace ZendaTra
         {
             if (!Edit_Rule_TextBox.ReadOnly)
             {
-                int Open_Location;
-                int Close_Location = -1;
+                int Scan_Location;
+                int Match_Location = -1;
                 int Current_Cursor_Position = Edit_Rule_TextBox.SelectionStart;
                 int Current_Selection_Length = Edit_Rule_TextBox.SelectionLength;
                 Edit_Rule_TextBox.SelectionStart = 0;
@@ -210,13 +210,13 @@ namespace ZendaTra
                 if ((Current_Cursor_Position < Edit_Rule_TextBox.Text.Length) && (Edit_Rule_TextBox.Text[Current_Cursor_Position] == '('))
                 {
                     int Open_Containers_Counter = 1;
-                    for (Open_Location = Current_Cursor_Position + 1; Open_Location < Edit_Rule_TextBox.Text.Length; Open_Location++)
+                    for (Scan_Location = Current_Cursor_Position + 1; Scan_Location < Edit_Rule_TextBox.Text.Length; Scan_Location++)
                     {
-                        if (Edit_Rule_TextBox.Text[Open_Location] == ')') Open_Containers_Counter--;
-                        else if (Edit_Rule_TextBox.Text[Open_Location] == '(') Open_Containers_Counter++;
+                        if (Edit_Rule_TextBox.Text[Scan_Location] == ')') Open_Containers_Counter--;
+                        else if (Edit_Rule_TextBox.Text[Scan_Location] == '(') Open_Containers_Counter++;
                         if (Open_Containers_Counter == 0)
                         {
-                            Close_Location = Open_Location;
+                            Match_Location = Scan_Location;
                             break;
                         }
                     }
@@ -224,24 +224,24 @@ namespace ZendaTra
                 else if ((Current_Cursor_Position < Edit_Rule_TextBox.Text.Length) && (Edit_Rule_TextBox.Text[Current_Cursor_Position] == ')'))
                 {
                     int Open_Containers_Counter = 1;
-                    for (Open_Location = Current_Cursor_Position - 1; Open_Location >= 0; Open_Location--)
+                    for (Scan_Location = Current_Cursor_Position - 1; Scan_Location >= 0; Scan_Location--)
                     {
-                        if (Edit_Rule_TextBox.Text[Open_Location] == '(') Open_Containers_Counter--;
-                        else if (Edit_Rule_TextBox.Text[Open_Location] == ')') Open_Containers_Counter++;
+                        if (Edit_Rule_TextBox.Text[Scan_Location] == '(') Open_Containers_Counter--;
+                        else if (Edit_Rule_TextBox.Text[Scan_Location] == ')') Open_Containers_Counter++;
                         if (Open_Containers_Counter == 0)
                         {
-                            Close_Location = Open_Location;
+                            Match_Location = Scan_Location;
                             break;
                         }
                     }
                 }
-                if ((Current_Cursor_Position != -1) && (Close_Location != -1))
+                if ((Current_Cursor_Position != -1) && (Match_Location != -1))
                 {
                     Edit_Rule_TextBox.SelectionStart = Current_Cursor_Position;
                     Edit_Rule_TextBox.SelectionLength = 1;
                     Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
                     Edit_Rule_TextBox.SelectionFont = Conteiners_Font;
-                    Edit_Rule_TextBox.SelectionStart = Close_Location;
+                    Edit_Rule_TextBox.SelectionStart = Match_Location;
                     Edit_Rule_TextBox.SelectionLength = 1;
                     Edit_Rule_TextBox.SelectionColor = Color.OrangeRed;
                     Edit_Rule_TextBox.SelectionFont = Conteiners_Font;
@@ -280,13 +280,13 @@ namespace ZendaTra
         {
             List<string> New_List = new List<string>();
             string Storage_String = "";
-            int Close_Container_Counter = 0;
+            int Open_Container_Counter = 0;
             int Square_Container_Counter = 0;
             Data = Remove_Closers(Data);
             for (int i = 0; i < Data.Length; i++)
             {
-                if (Data[i] == '(') Close_Container_Counter++;
-                else if (Data[i] == ')') Close_Container_Counter--;
+                if (Data[i] == '(') Open_Container_Counter++;
+                else if (Data[i] == ')') Open_Container_Counter--;
                 else if (Data[i] == '[') Square_Container_Counter++;
                 else if (Data[i] == ']') Square_Container_Counter--;
                 if (Square_Container_Counter > 0) Storage_String += Data[i];
@@ -295,7 +295,7 @@ namespace ZendaTra
                     Storage_String += Data[i];
 
                     string Storage_String_Trimmed = Storage_String.Trim();
-                    if ((Close_Container_Counter == 0) && (Storage_String_Trimmed != ""))
+                    if ((Open_Container_Counter == 0) && (Storage_String_Trimmed != ""))
                     {
                         if ((Data[i] == ' ') || (i == (Data.Length - 1)))
                         {
@@ -352,7 +352,7 @@ namespace ZendaTra
         private CAN_Engine_Processor.CAN_Engine_Base_Object Get_Object_From_Binary_Data(List<byte> Data_List)
         {
             CAN_Engine_Processor.CAN_Engine_Base_Object New_Object = null;
-            int i;
+            int Operand_Value;
             if (Data_List != null && Data_List.Count > 1)
             {
                 switch (Data_List[0])
@@ -515,8 +515,8 @@ namespace ZendaTra
 
                         if (Data_List.Count < 2) break;
 
-                        i = Data_List[1];
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = Data_List[1];
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         break;
@@ -524,9 +524,9 @@ namespace ZendaTra
 
                         if (Data_List.Count < 3) break;
 
-                        i = Data_List[1] << 8;
-                        i |= Data_List[2];
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = Data_List[1] << 8;
+                        Operand_Value |= Data_List[2];
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
@@ -535,11 +535,11 @@ namespace ZendaTra
 
                         if (Data_List.Count < 5) break;
 
-                        i = Data_List[1] << 24;
-                        i |= Data_List[2] << 16;
-                        i |= Data_List[3] << 8;
-                        i |= Data_List[4];
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = Data_List[1] << 24;
+                        Operand_Value |= Data_List[2] << 16;
+                        Operand_Value |= Data_List[3] << 8;
+                        Operand_Value |= Data_List[4];
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
@@ -550,8 +550,8 @@ namespace ZendaTra
 
                         if (Data_List.Count < 2) break;
 
-                        i = - Data_List[1];
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = - Data_List[1];
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         break;
@@ -559,9 +559,9 @@ namespace ZendaTra
 
                         if (Data_List.Count < 3) break;
 
-                        i = Data_List[1] << 8;
-                        i = - (Data_List[2] | i);
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = Data_List[1] << 8;
+                        Operand_Value = - (Data_List[2] | Operand_Value);
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
@@ -570,11 +570,11 @@ namespace ZendaTra
 
                         if (Data_List.Count < 5) break;
 
-                        i = Data_List[1] << 24;
-                        i |= Data_List[2] << 16;
-                        i |= Data_List[3] << 8;
-                        i = - (Data_List[4] | i);
-                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(i.ToString());
+                        Operand_Value = Data_List[1] << 24;
+                        Operand_Value |= Data_List[2] << 16;
+                        Operand_Value |= Data_List[3] << 8;
+                        Operand_Value = - (Data_List[4] | Operand_Value);
+                        New_Object = new CAN_Engine_Processor.CAN_Engine_Raw_Value(Operand_Value.ToString());
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
                         Data_List.RemoveAt(0);
