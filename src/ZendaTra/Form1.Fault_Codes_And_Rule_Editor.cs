@@ -100,17 +100,14 @@ namespace ZendaTra
                             DaR.Cells[2].Value = Code_Event_Text;
                             DaR.Cells[3].Value = Get_Time_In_Long_Format();
                             Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[DaR.Index].Cells[0];
-                            int RowCount = Fault_Codes_Grid.RowCount;
-                            Total_Fault_Codes_Count_Label.Text = RowCount.ToString();
+                            Total_Fault_Codes_Count_Label.Text = Fault_Codes_Grid.RowCount.ToString();
                             if (Code_Status == 1)
                             {
-                                Color Special_Error_Color = Color.Red;
-                                DaR.DefaultCellStyle.ForeColor = Special_Error_Color;
+                                DaR.DefaultCellStyle.ForeColor = Color.Red;
                             }
                             else
                             {
-                                Color Special_Event_Color = Color.GreenYellow;
-                                DaR.DefaultCellStyle.ForeColor = Special_Event_Color;
+                                DaR.DefaultCellStyle.ForeColor = Color.GreenYellow;
                             }
                         }
                         Fault_Codes_Grid.Refresh();
@@ -158,8 +155,7 @@ namespace ZendaTra
                 DaR.Cells[2].Value = "Fault Code Added";
                 DaR.Cells[3].Value = Get_Time_In_Long_Format();
                 Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[DaR.Index].Cells[0];
-                Color DTC_Row_Data_Color = Color.MediumPurple;
-                DaR.DefaultCellStyle.BackColor = DTC_Row_Data_Color;
+                DaR.DefaultCellStyle.BackColor = Color.MediumPurple;
                 Fault_Codes_Grid.Refresh();
             }
 
@@ -192,10 +188,9 @@ namespace ZendaTra
                 else
                 {
                     ENET3.Send_Version_Upgrade_Array(Version_Upgrade_Array.Get_Block_Data(Current_Data_Block, Vesrion_Upgrade_Section_Name, Vesrion_Upgrade_File_Name), PortConection);
-                    int val = (int)Upgrade_Progress_Calculator.Calculate_Progress_Percentage(Current_Data_Block);
-                    Progress_Status_Bar.Value = val;
-                    int tmpV = val;
-                    Status_Label.Text = tmpV + " % ";
+                    int Progress_Percentage = (int)Upgrade_Progress_Calculator.Calculate_Progress_Percentage(Current_Data_Block);
+                    Progress_Status_Bar.Value = Progress_Percentage;
+                    Status_Label.Text = Progress_Percentage + " % ";
                 }
             }
         }
@@ -256,30 +251,18 @@ namespace ZendaTra
 
                 if (Row_Index != -1)
                 {
-                    uint Header_ID_Temp = Cmd_To_Send.Header_ID;
-                    Commands_To_Send_Grid[4, Row_Index].Value = Header_ID_Temp.ToString("X");
-                    byte Length_Of_Message_Temp = Cmd_To_Send.Length;
-                    Commands_To_Send_Grid[5, Row_Index].Value = Length_Of_Message_Temp.ToString();
-                    uint Time_Interval_Temp = Cmd_To_Send.Time_Interval;
-                    Commands_To_Send_Grid[6, Row_Index].Value = Time_Interval_Temp.ToString();
-                    byte Can_Data_Byte_1_Temp = Cmd_To_Send.Data_Byte_1;
-                    Commands_To_Send_Grid[7, Row_Index].Value = Can_Data_Byte_1_Temp.ToString("X");
-                    byte Can_Data_Byte_2_Temp = Cmd_To_Send.Data_Byte_2;
-                    Commands_To_Send_Grid[8, Row_Index].Value = Can_Data_Byte_2_Temp.ToString("X");
-                    byte Can_Data_Byte_3_Temp = Cmd_To_Send.Data_Byte_3;
-                    Commands_To_Send_Grid[9, Row_Index].Value = Can_Data_Byte_3_Temp.ToString("X");
-                    byte Can_Data_Byte_4_Temp = Cmd_To_Send.Data_Byte_4;
-                    Commands_To_Send_Grid[10, Row_Index].Value = Can_Data_Byte_4_Temp.ToString("X");
-                    byte Can_Data_Byte_5_Temp = Cmd_To_Send.Data_Byte_5;
-                    Commands_To_Send_Grid[11, Row_Index].Value = Can_Data_Byte_5_Temp.ToString("X");
-                    byte Can_Data_Byte_6_Temp = Cmd_To_Send.Data_Byte_6;
-                    Commands_To_Send_Grid[12, Row_Index].Value = Can_Data_Byte_6_Temp.ToString("X");
-                    byte Can_Data_Byte_7_Temp = Cmd_To_Send.Data_Byte_7;
-                    Commands_To_Send_Grid[13, Row_Index].Value = Can_Data_Byte_7_Temp.ToString("X");
-                    byte Can_Data_Byte_8_Temp = Cmd_To_Send.Data_Byte_8;
-                    Commands_To_Send_Grid[14, Row_Index].Value = Can_Data_Byte_8_Temp.ToString("X");
-                    byte Dependency_Temp = Cmd_To_Send.Dependence_Cmd_ID;
-                    Commands_To_Send_Grid[15, Row_Index].Value = Dependency_Temp.ToString();
+                    Commands_To_Send_Grid[4, Row_Index].Value = Cmd_To_Send.Header_ID.ToString("X");
+                    Commands_To_Send_Grid[5, Row_Index].Value = Cmd_To_Send.Length.ToString();
+                    Commands_To_Send_Grid[6, Row_Index].Value = Cmd_To_Send.Time_Interval.ToString();
+                    Commands_To_Send_Grid[7, Row_Index].Value = Cmd_To_Send.Data_Byte_1.ToString("X");
+                    Commands_To_Send_Grid[8, Row_Index].Value = Cmd_To_Send.Data_Byte_2.ToString("X");
+                    Commands_To_Send_Grid[9, Row_Index].Value = Cmd_To_Send.Data_Byte_3.ToString("X");
+                    Commands_To_Send_Grid[10, Row_Index].Value = Cmd_To_Send.Data_Byte_4.ToString("X");
+                    Commands_To_Send_Grid[11, Row_Index].Value = Cmd_To_Send.Data_Byte_5.ToString("X");
+                    Commands_To_Send_Grid[12, Row_Index].Value = Cmd_To_Send.Data_Byte_6.ToString("X");
+                    Commands_To_Send_Grid[13, Row_Index].Value = Cmd_To_Send.Data_Byte_7.ToString("X");
+                    Commands_To_Send_Grid[14, Row_Index].Value = Cmd_To_Send.Data_Byte_8.ToString("X");
+                    Commands_To_Send_Grid[15, Row_Index].Value = Cmd_To_Send.Dependence_Cmd_ID.ToString();
 
                     var cmb = ((DataGridViewComboBoxCell)Commands_To_Send_Grid[2, Row_Index]);
                     cmb.Value = cmb.Items[(int)Cmd_To_Send.CAN_Header_Type];
@@ -309,24 +292,19 @@ namespace ZendaTra
                 Param = Row_Reader.Get_Parameter_From_Row(DaR);
                 if (Param == null)
                 {
-                    Color Error_Param_Color = Color.FromArgb(255, 192, 192);
-                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Error_Param_Color;
-                    Color Error_Param_Text_Color = Color.Black;
-                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Error_Param_Text_Color;
+                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Color.FromArgb(255, 192, 192);
+                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Color.Black;
                 }
                 else
                 {
-                    Color valid_Param_Color = Color.FromArgb(64, 64, 64);
-                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = valid_Param_Color;
-                    Color text_Param_Color = Color.White;
-                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = text_Param_Color;
-                    Parameters_Grid[9, DaR.Index].Value = Get_Parameter_Scaling_Factor(Param.Multiplying, Param.Divide);
+                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
+                    Parameters_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Color.White;
+                    Parameters_Grid[(int)Parameters_Grid_Columns.UnitConversionIndex, DaR.Index].Value = Get_Parameter_Scaling_Factor(Param.Multiplying, Param.Divide);
                     Params_List.Add(Param);
                     Rules_Params_List_Box.Items.Add(Param.Parameter_Name);
                 }
             }
-            int tmp_ParamCnt = Params_List.Count;
-            Total_Valid_Params_Label.Text = tmp_ParamCnt.ToString();
+            Total_Valid_Params_Label.Text = Params_List.Count.ToString();
             Parameters_Grid.Refresh();
         }
 
@@ -341,22 +319,17 @@ namespace ZendaTra
                 Cmd_To_Send = Row_Reader.Get_Command_To_Send_From_Row(DaR);
                 if (Cmd_To_Send == null)
                 {
-                    Color Error_CMD_Color = Color.FromArgb(255, 192, 192);
-                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Error_CMD_Color;
-                    Color Error_CMD_ForeText = Color.Black;
-                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Error_CMD_ForeText;
+                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Color.FromArgb(255, 192, 192);
+                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Color.Black;
                 }
                 else
                 {
-                    Color valid_CMD_Color = Color.FromArgb(64, 64, 64);
-                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = valid_CMD_Color;
-                    Color text_CMD_Color = Color.White;
-                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = text_CMD_Color;
+                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.BackColor = Color.FromArgb(64, 64, 64);
+                    Commands_To_Send_Grid.Rows[DaR.Index].DefaultCellStyle.ForeColor = Color.White;
                     Periodic_Commands_List.Add(Cmd_To_Send);
                 }
             }
-            int tmp_Cnt = Periodic_Commands_List.Count;
-            Total_Valid_Commands_Label.Text = tmp_Cnt.ToString();
+            Total_Valid_Commands_Label.Text = Periodic_Commands_List.Count.ToString();
             Commands_To_Send_Grid.Refresh();
         }
 
@@ -481,13 +454,11 @@ namespace ZendaTra
             Rule_Resut_TextBox.Text = Text_Value;
             if (Is_Error)
             {
-                Color ErrorColor = Color.Red;
-                Rule_Resut_TextBox.ForeColor = ErrorColor;
+                Rule_Resut_TextBox.ForeColor = Color.Red;
             }
             else
             {
-                Color NormalColor = Color.DeepSkyBlue;
-                Rule_Resut_TextBox.ForeColor = NormalColor;
+                Rule_Resut_TextBox.ForeColor = Color.DeepSkyBlue;
             }
         }
 
@@ -657,28 +628,18 @@ namespace ZendaTra
             if (Enable == true)
             {
                 Edit_Rule_TextBox.ReadOnly = false;
-                Color Temp_Color;
-                Temp_Color = Color.White;
-                Edit_Rule_TextBox.BackColor = Temp_Color;
-                Temp_Color = Color.Black;
-                Edit_Rule_TextBox.ForeColor = Temp_Color;
-                Temp_Color = Color.White;
-                Rule_Resut_TextBox.BackColor = Temp_Color;
-                Temp_Color = Color.Black;
-                Rule_Resut_TextBox.ForeColor = Temp_Color;
+                Edit_Rule_TextBox.BackColor = Color.White;
+                Edit_Rule_TextBox.ForeColor = Color.Black;
+                Rule_Resut_TextBox.BackColor = Color.White;
+                Rule_Resut_TextBox.ForeColor = Color.Black;
             }
             else
             {
                 Edit_Rule_TextBox.ReadOnly = true;
-                Color Temp_Color;
-                Temp_Color = Color.FromArgb(64, 64, 64);
-                Edit_Rule_TextBox.BackColor = Temp_Color;
-                Temp_Color = Color.DeepSkyBlue;
-                Edit_Rule_TextBox.ForeColor = Temp_Color;
-                Temp_Color = Color.FromArgb(64, 64, 64);
-                Rule_Resut_TextBox.BackColor = Temp_Color;
-                Temp_Color = Color.DeepSkyBlue;
-                Rule_Resut_TextBox.ForeColor = Temp_Color;
+                Edit_Rule_TextBox.BackColor = Color.FromArgb(64, 64, 64);
+                Edit_Rule_TextBox.ForeColor = Color.DeepSkyBlue;
+                Rule_Resut_TextBox.BackColor = Color.FromArgb(64, 64, 64);
+                Rule_Resut_TextBox.ForeColor = Color.DeepSkyBlue;
             }
         }
 
