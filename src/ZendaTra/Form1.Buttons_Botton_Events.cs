@@ -313,7 +313,7 @@ namespace ZendaTra
 
             if (CommandDetails != null)
             {
-                Commands_List.Add(Message_Builder.Prepare_Start_To_Send_Message_Command(CommandDetails, Send_Data_Binary_CheckBox.Checked, 0, Utils.Convert_Boolean_To_Byte(Star_Link_Type_Combo.SelectedIndex == 0) != 0, false));
+                Commands_List.Add(Message_Builder.Prepare_Start_To_Send_Message_Command(CommandDetails, Send_Data_Binary_CheckBox.Checked, 0, Star_Link_Type_Combo.SelectedIndex == 0, false));
             }
 
             if ((Commands_List != null) && (Commands_List.Count > 0))
@@ -387,9 +387,9 @@ namespace ZendaTra
         {
             if (Periodic_Commands_List.Count < 10)
             {
-                List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object> _list = new List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object>();
-                _list.Add(new PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object());
-                Add_Periodic_Commands_To_Grid(_list);            
+                List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object> Commands_To_Add = new List<PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object>();
+                Commands_To_Add.Add(new PERIODIC_COMMAND_TO_SEND.Period_Cmd_Object());
+                Add_Periodic_Commands_To_Grid(Commands_To_Add);            
                 return;
             }
             else
@@ -416,17 +416,15 @@ namespace ZendaTra
                 {
                     Dont_Show_Message_Before_Delete = false;
                     Commands_To_Send_Grid.Rows.RemoveAt(Commands_To_Send_Grid.CurrentCell.RowIndex);
-                    Commands_To_Send_Grid.Enabled = Utils.Convert_Boolean_To_Byte((Commands_To_Send_Grid.RowCount > 0)) != 0;
+                    Commands_To_Send_Grid.Enabled = Commands_To_Send_Grid.RowCount > 0;
                     Update_Periodic_Commands_To_Send_List();
                 }
                 else
                 {
-                    ushort Period_Id = Periodic_Cmd_Loacl_Id;
-                
-                    if (MessageBox.Show("Are You Sure That You Want To Delete Periodic Command To Send " + Period_Id.ToString() + " From Commands To Send List (Local Only) ?", "Special Edata Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show("Are You Sure That You Want To Delete Periodic Command To Send " + Periodic_Cmd_Loacl_Id.ToString() + " From Commands To Send List (Local Only) ?", "Special Edata Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         Commands_To_Send_Grid.Rows.RemoveAt(Commands_To_Send_Grid.CurrentCell.RowIndex);
-                        Commands_To_Send_Grid.Enabled = Utils.Convert_Boolean_To_Byte(Commands_To_Send_Grid.RowCount > 0) != 0;
+                        Commands_To_Send_Grid.Enabled = Commands_To_Send_Grid.RowCount > 0;
                         Update_Periodic_Commands_To_Send_List();
                     }
                 }

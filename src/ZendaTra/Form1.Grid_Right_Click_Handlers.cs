@@ -22,9 +22,9 @@ namespace ZendaTra
         {
             ToolStripMenuItem Menu_Item = (ToolStripMenuItem)sender;
 
-            UInt16 Param_ID;
-            string Param_Name = "";
-            int Cell_Index;
+            UInt16 Rule_ID;
+            string Rule_Name = "";
+            int Row_Index;
 
             Rule_Struct Loaded_Rule = new Rule_Struct();
 
@@ -34,24 +34,24 @@ namespace ZendaTra
 
             Selected_Cells_Collection = this.Rules_Grid.SelectedCells;
 
-            Param_ID = 0;
-            Param_Name = "";
-            Cell_Index = -1;
+            Rule_ID = 0;
+            Rule_Name = "";
+            Row_Index = -1;
 
             if ((Selected_Cells_Collection != null) && (Selected_Cells_Collection.Count > 0))
             {
                 try
                 {
-                    Cell_Index = Selected_Cells_Collection[0].RowIndex;
+                    Row_Index = Selected_Cells_Collection[0].RowIndex;
 
-                    Param_ID = Convert.ToUInt16((string)Rules_Grid.Rows[Cell_Index].Cells[0].Value);
+                    Rule_ID = Convert.ToUInt16((string)Rules_Grid.Rows[Row_Index].Cells[0].Value);
 
-                    Param_Name = (string)Rules_Grid.Rows[Cell_Index].Cells[1].Value;
+                    Rule_Name = (string)Rules_Grid.Rows[Row_Index].Cells[1].Value;
 
-                    if (Param_Name.Trim() != "")
+                    if (Rule_Name.Trim() != "")
                     {
-                        Param_Name = "\"" + Param_Name;
-                        Param_Name += "\"";
+                        Rule_Name = "\"" + Rule_Name;
+                        Rule_Name += "\"";
                     }
                 }
                 catch (Exception)
@@ -72,7 +72,7 @@ namespace ZendaTra
             //-------------------------------------------
             else if (Menu_Item.Name == "Remove_Rule_From_Device")
             {
-                if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + Param_Name +
+                if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + Rule_Name +
                                         " From Device ?",
                                         "ZendaTra",
                                         MessageBoxButtons.YesNo,
@@ -80,7 +80,7 @@ namespace ZendaTra
                 {
                     this.Reset_Communication_Variabels();
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Rule_ID, 0));
 
                     this.Send_Delete_Rule_Command = true;
                     this.Set_Button_States(true);
@@ -91,7 +91,7 @@ namespace ZendaTra
             //---------------------------------------------
             else if (Menu_Item.Name == "Remove_Rule_From_List_And_Device")
             {
-                if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + Param_Name +
+                if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + Rule_Name +
                                         " From Device And Rules List?",
                                         "ZendaTra",
                                         MessageBoxButtons.YesNo,
@@ -102,7 +102,7 @@ namespace ZendaTra
                     this.Dont_Show_Message_Before_Delete = true;
                     this.Remove_Rule_Button_Click(null, null);
 
-                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
+                    this.Commands_List.Add(this.Message_Builder.Prepare_Delete_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Rule_ID, 0));
 
                     this.Send_Delete_Rule_Command = true;
                     this.Set_Button_States(true);
@@ -113,19 +113,19 @@ namespace ZendaTra
             //-------------------------------------------
             else if (Menu_Item.Name == "Send_Rule_To_Device")
             {
-                Loaded_Rule = Loaded_Rule.Get_Rule_From_Row(Rules_Grid.Rows[Cell_Index]);
+                Loaded_Rule = Loaded_Rule.Get_Rule_From_Row(Rules_Grid.Rows[Row_Index]);
 
                 if (Loaded_Rule != null)
                 {
-                    List<Rule_Struct> Param_List = new List<Rule_Struct>();
+                    List<Rule_Struct> Rules_To_Send = new List<Rule_Struct>();
 
-                    Param_List.Add(Loaded_Rule);
+                    Rules_To_Send.Add(Loaded_Rule);
 
                     this.Reset_Communication_Variabels();
 
                     decimal Max_Message_Size = this.Send_Params_Max_Message_Size.Value;
 
-                    Rule_Commands = this.Message_Builder.Prepare_Send_Can_Engine_Rules_Commands(Param_List, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
+                    Rule_Commands = this.Message_Builder.Prepare_Send_Can_Engine_Rules_Commands(Rules_To_Send, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
 
                     this.Commands_List = Rule_Commands;
 
@@ -150,7 +150,7 @@ namespace ZendaTra
             else if (Menu_Item.Name == "Load_Rule_From_Device")
             {
                 this.Reset_Communication_Variabels();
-                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Param_ID, 0));
+                this.Commands_List.Add(this.Message_Builder.Prepare_Load_Specific_Can_Engine_Rule_Command(this.Send_Data_Binary_CheckBox.Checked, Rule_ID, 0));
                 this.Send_Load_Rules_Command = true;
                 this.Set_Button_States(true);
             }
@@ -261,11 +261,11 @@ namespace ZendaTra
             {
                 try
                 {
-                    Int32 Cell_Index = Selected_Cells_Collection[0].RowIndex;
+                    Int32 Row_Index = Selected_Cells_Collection[0].RowIndex;
 
-                    Histogram_ID = Convert.ToUInt16((string)Histogram_Grid.Rows[Cell_Index].Cells[0].Value);
+                    Histogram_ID = Convert.ToUInt16((string)Histogram_Grid.Rows[Row_Index].Cells[0].Value);
 
-                    Histogram_Name = (string)Histogram_Grid.Rows[Cell_Index].Cells[1].Value;
+                    Histogram_Name = (string)Histogram_Grid.Rows[Row_Index].Cells[1].Value;
 
                     if (Histogram_Name.Trim() != "")
                     {
@@ -336,15 +336,15 @@ namespace ZendaTra
                 {
                     if (this.Histograms_List[Loop_Index].Histogram_ID == Histogram_ID)
                     {
-                        List<Histogram_Parameter_Struct> Param_List = new List<Histogram_Parameter_Struct>();
+                        List<Histogram_Parameter_Struct> Histograms_To_Send = new List<Histogram_Parameter_Struct>();
 
-                        Param_List.Add(this.Histograms_List[Loop_Index]);
+                        Histograms_To_Send.Add(this.Histograms_List[Loop_Index]);
 
                         this.Reset_Communication_Variabels();
 
                         decimal Max_Message_Size = this.Send_Params_Max_Message_Size.Value;
 
-                        Histogram_Commands = this.Message_Builder.Prepare_Send_Can_Engine_Histograms_Commands(Param_List, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
+                        Histogram_Commands = this.Message_Builder.Prepare_Send_Can_Engine_Histograms_Commands(Histograms_To_Send, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
 
 
                         this.Commands_List = Histogram_Commands;
@@ -466,7 +466,7 @@ namespace ZendaTra
             byte Command_Number;
             Period_Cmd_Object Loaded_Command = new Period_Cmd_Object();
 
-            List<string> Rule_Commands;
+            List<string> Command_Messages;
 
             DataGridViewSelectedCellCollection Selected_Cells_Collection;
 
@@ -474,15 +474,15 @@ namespace ZendaTra
 
             Command_Number = 0;
 
-            Int32 Cell_Index = -1;
+            Int32 Row_Index = -1;
 
             if ((Selected_Cells_Collection != null) && (Selected_Cells_Collection.Count > 0))
             {
                 try
                 {
-                    Cell_Index = Selected_Cells_Collection[0].RowIndex;
+                    Row_Index = Selected_Cells_Collection[0].RowIndex;
 
-                    Command_Number = Convert.ToByte((string)Commands_To_Send_Grid.Rows[Cell_Index].Cells[0].Value);
+                    Command_Number = Convert.ToByte((string)Commands_To_Send_Grid.Rows[Row_Index].Cells[0].Value);
                 }
                 catch (Exception)
                 {
@@ -502,8 +502,7 @@ namespace ZendaTra
             //-------------------------------------------
             else if (Menu_Item.Name == "Remove_CMD_From_Device")
             {
-                byte tempCommandNum = Command_Number;
-                if (MessageBox.Show("Are You Sure That You Want To Delete Command #  " + tempCommandNum.ToString() +
+                if (MessageBox.Show("Are You Sure That You Want To Delete Command #  " + Command_Number.ToString() +
                                         " From Device ?",
                                         "Special Edata Monitor",
                                         MessageBoxButtons.YesNo,
@@ -522,8 +521,7 @@ namespace ZendaTra
             //---------------------------------------------
             else if (Menu_Item.Name == "Remove_CMD_From_List_And_Device")
             {
-                byte tempCommandNum2 = Command_Number;
-                if (MessageBox.Show("Are You Sure That You Want To Delete Command # " + tempCommandNum2.ToString() +
+                if (MessageBox.Show("Are You Sure That You Want To Delete Command # " + Command_Number.ToString() +
                                         " From Device And Commands List ?",
                                         "Special Edata Monitor",
                                         MessageBoxButtons.YesNo,
@@ -545,23 +543,23 @@ namespace ZendaTra
             //-------------------------------------------
             else if (Menu_Item.Name == "Send_CMD_To_Device")
             {
-                Loaded_Command = Loaded_Command.Get_Command_To_Send_From_Row(Commands_To_Send_Grid.Rows[Cell_Index]);
+                Loaded_Command = Loaded_Command.Get_Command_To_Send_From_Row(Commands_To_Send_Grid.Rows[Row_Index]);
 
                 if (Loaded_Command != null)
                 {
-                    List<Period_Cmd_Object> Param_List = new List<Period_Cmd_Object>();
+                    List<Period_Cmd_Object> Commands_To_Send = new List<Period_Cmd_Object>();
 
-                    Param_List.Add(Loaded_Command);
+                    Commands_To_Send.Add(Loaded_Command);
 
                     this.Reset_Communication_Variabels();
 
                     decimal Max_Message_Size = this.Send_Params_Max_Message_Size.Value;
 
-                    Rule_Commands = this.Message_Builder.Prepare_Send_Can_Engine_Periodic_Commands_To_Send_Commands(Param_List, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
+                    Command_Messages = this.Message_Builder.Prepare_Send_Can_Engine_Periodic_Commands_To_Send_Commands(Commands_To_Send, this.Send_Data_Binary_CheckBox.Checked, (int)Max_Message_Size, false, 0);
 
-                    this.Commands_List = Rule_Commands;
+                    this.Commands_List = Command_Messages;
 
-                    if ((Rule_Commands != null) && (Rule_Commands.Count > 0))
+                    if ((Command_Messages != null) && (Command_Messages.Count > 0))
                     {
                         this.Send_Update_Periodic_Commands_To_Send_On_CAN_Command = true;
                         this.Set_Button_States(true);
@@ -667,7 +665,7 @@ namespace ZendaTra
         {
             string Param_Name = "";
 
-            int Cell_Index;
+            int Row_Index;
 
             DataGridViewSelectedCellCollection Selected_Cells_Collection;
 
@@ -677,9 +675,9 @@ namespace ZendaTra
             {
                 if ((Selected_Cells_Collection != null) && (Selected_Cells_Collection.Count > 0))
                 {
-                    Cell_Index = Selected_Cells_Collection[0].RowIndex;
+                    Row_Index = Selected_Cells_Collection[0].RowIndex;
 
-                    Param_Name = (string)Parameters_Grid.Rows[Cell_Index].Cells[0].Value;
+                    Param_Name = (string)Parameters_Grid.Rows[Row_Index].Cells[0].Value;
 
                     if (Param_Name.Trim() != "")
                     {

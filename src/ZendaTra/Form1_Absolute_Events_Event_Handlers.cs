@@ -29,7 +29,7 @@ namespace ZendaTra
             int i, data_index;
             ushort parameter_id, fault_code;
             byte parameter_success_read_type, parameter_error_message_type;
-            int total_events_proccessed = 0, log_file_events_count = 0, event_code;
+            int total_events_proccessed = 0, failed_events_count = 0, event_code;
             string event_date_time;
             List<byte> result_params_data = null;
             string param_value_str;
@@ -41,7 +41,7 @@ namespace ZendaTra
             DataGridViewRow existing_row;
             Color row_color;
             byte fault_code_type;
-            string fault_code_str, fault_code_long_description, event_name;
+            string fault_code_str, fault_code_long_description, log_line;
             Logs_Parser logs_parser = new Logs_Parser();
             DataGridViewRow row_to_add;
 
@@ -70,12 +70,12 @@ namespace ZendaTra
                 while (!streamReader.EndOfStream)
                 {
                     event_code = 0;
-                    event_name = streamReader.ReadLine();
+                    log_line = streamReader.ReadLine();
                     result_params_data = null;
 
-                    if (logs_parser.Get_Event_From_Log_File(event_name, ref result_params_data, ref event_code, Star_Link_Type_Combo.SelectedIndex == 0))
+                    if (logs_parser.Get_Event_From_Log_File(log_line, ref result_params_data, ref event_code, Star_Link_Type_Combo.SelectedIndex == 0))
                     {
-                        event_date_time = logs_parser.Get_Event_Real_Date_And_Time(event_name, Star_Link_Type_Combo.SelectedIndex == 0);
+                        event_date_time = logs_parser.Get_Event_Real_Date_And_Time(log_line, Star_Link_Type_Combo.SelectedIndex == 0);
 
                         try
                         {
@@ -361,17 +361,17 @@ namespace ZendaTra
 
                                         total_events_proccessed++;
 
-                                        int current_position_in_histogram_ateachbirth_list = -1;
+                                        int histogram_object_index = -1;
                                         if (!Always_Add_Histogram_Event_CheckBox.Checked)
                                         {
-                                            current_position_in_histogram_ateachbirth_list = Get_Histogram_Position_In_GUI_List(histogram_data.Histogram_ID);
+                                            histogram_object_index = Get_Histogram_Position_In_GUI_List(histogram_data.Histogram_ID);
 
-                                            if (current_position_in_histogram_ateachbirth_list >= 0 && !Histograms_Objects_List[current_position_in_histogram_ateachbirth_list].Update_Histogram_Values(histogram_data, event_date_time))
+                                            if (histogram_object_index >= 0 && !Histograms_Objects_List[histogram_object_index].Update_Histogram_Values(histogram_data, event_date_time))
                                             {
                                                 Remove_Histogram_Object_From_GUI(histogram_data.Histogram_ID);
-                                                current_position_in_histogram_ateachbirth_list = -1;
+                                                histogram_object_index = -1;
                                             }
-                                            else if (current_position_in_histogram_ateachbirth_list != -1)
+                                            else if (histogram_object_index != -1)
                                             {
                                                 continue;
                                             }
@@ -441,7 +441,7 @@ namespace ZendaTra
                         }
                         catch (Exception)
                         {
-                            log_file_events_count++;
+                            failed_events_count++;
                         }
                     }
                 }
@@ -457,11 +457,11 @@ namespace ZendaTra
                 }
                 else if (total_events_proccessed > 0)
                 {
-                    if (log_file_events_count > 0)
+                    if (failed_events_count > 0)
                     {
-                        MessageBox.Show("Process File With " + total_events_proccessed.ToString() + " Events Succssesfully And " + log_file_events_count.ToString() + " Errors.", "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("Process File With " + total_events_proccessed.ToString() + " Events Succssesfully And " + failed_events_count.ToString() + " Errors.", "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    else if (log_file_events_count == 0)
+                    else if (failed_events_count == 0)
                     {
                         MessageBox.Show("Process File With " + total_events_proccessed.ToString() + " Events Succssesfully", "ZendaTra", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -474,9 +474,8 @@ namespace ZendaTra
             //if param unit_conversion changed than replace unit_conversion_upper and lower. 
             if (e.RowIndex != -1 && e.ColumnIndex == ((byte)Parameters_Grid_Columns.UnitConversionIndex))
             {
-                ushort upper_bits, lower_bits;
-                double total;
-                double temp_d, param_d = Convert.ToDouble(Parameters_Grid[(int)Parameters_Grid_Columns.UnitConversionIndex, e.RowIndex].Value);
+                double closest_ratio;
+                double ratio, target_ratio = Convert.ToDouble(Parameters_Grid[(int)Parameters_Grid_Columns.UnitConversionIndex, e.RowIndex].Value);
                 int i, upper_index, lower_index;
                 bool found = false;
                 double diff;
@@ -484,43 +483,41 @@ namespace ZendaTra
 
                 upper_index = 1;
                 lower_index = 1;
-                total = 0;
+                closest_ratio = 0;
                 found = false;
 
                 for (i = 1 ; !found && (i < 1000) ; i++)
                 {
                     for (int j = 1 ; !found && (j < 1000) ; j++)
                     {
-                        temp_d = (double)i / (double)j;
-                        if (temp_d == param_d)
+                        ratio = (double)i / (double)j;
+                        if (ratio == target_ratio)
                         {
                             upper_index = i;
                             lower_index = j;
                             found = true;
                         }
-                        else if (total == 0)
+                        else if (closest_ratio == 0)
                         {
                             upper_index = i;
                             lower_index = j;
-                            total = temp_d;
+                            closest_ratio = ratio;
                         }
                         else
                         {
-                            diff = Math.Abs(temp_d - param_d);
-                            if (diff < Math.Abs(total - param_d))
+                            diff = Math.Abs(ratio - target_ratio);
+                            if (diff < Math.Abs(closest_ratio - target_ratio))
                             {
                                 upper_index = i;
                                 lower_index = j;
-                                total = temp_d;
+                                closest_ratio = ratio;
                             }
                         }
                     }
                 }
 
-                upper_bits = (ushort)upper_index;
-                lower_bits = (ushort)lower_index;
-                Parameters_Grid[(int)Parameters_Grid_Columns.UCU_Index, e.RowIndex].Value = upper_bits.ToString();
-                Parameters_Grid[(int)Parameters_Grid_Columns.UCL_Index, e.RowIndex].Value = lower_bits.ToString();
+                Parameters_Grid[(int)Parameters_Grid_Columns.UCU_Index, e.RowIndex].Value = ((ushort)upper_index).ToString();
+                Parameters_Grid[(int)Parameters_Grid_Columns.UCL_Index, e.RowIndex].Value = ((ushort)lower_index).ToString();
             }
             Update_Params_List();
         }
@@ -535,9 +532,9 @@ namespace ZendaTra
                 }
                 PortConection.PortName = ComComboBox.Text;
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                MessageBox.Show(a.Message, "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "ZendaTra Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -559,16 +556,15 @@ namespace ZendaTra
         {
             if (Parameters_Grid.CurrentCell != null && Parameters_Grid.CurrentCell.RowIndex < Parameters_Grid.RowCount)
             {
-                string param_name, tmp_name;
+                string param_name, quoted_param_name;
                 int listbox_index;
-                byte grid_enabled;
-                uint param_id = Convert.ToUInt32((string)Parameters_Grid.Rows[Parameters_Grid.CurrentCell.RowIndex].Cells[2].Value, 16);
-                ushort param_addr = Convert.ToUInt16((string)Parameters_Grid.Rows[Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value, 16);
+                uint header_id = Convert.ToUInt32((string)Parameters_Grid.Rows[Parameters_Grid.CurrentCell.RowIndex].Cells[2].Value, 16);
+                ushort parameter_id = Convert.ToUInt16((string)Parameters_Grid.Rows[Parameters_Grid.CurrentCell.RowIndex].Cells[1].Value, 16);
 
                 param_name = Convert.ToString(Parameters_Grid.Rows[Parameters_Grid.CurrentCell.RowIndex].Cells[0].Value);
-                tmp_name = param_name;
+                quoted_param_name = param_name;
 
-                if (param_id == 0 || param_addr == 0)
+                if (header_id == 0 || parameter_id == 0)
                 {
                     Parameters_Grid.Rows.RemoveAt(Parameters_Grid.CurrentCell.RowIndex);
                 }
@@ -576,8 +572,8 @@ namespace ZendaTra
                 {
                     if (param_name.Trim() != "")
                     {
-                        tmp_name = "\"" + param_name;
-                        tmp_name = tmp_name + "\"";
+                        quoted_param_name = "\"" + param_name;
+                        quoted_param_name = quoted_param_name + "\"";
                     }
 
                     if (Dont_Show_Message_Before_Delete == true)
@@ -590,13 +586,12 @@ namespace ZendaTra
                         {
                             Rules_Params_List_Box.Items.RemoveAt(listbox_index);
                         }
-                        grid_enabled = (byte)((Parameters_Grid.RowCount > 0) ? 1 : 0);
-                        Parameters_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                        Parameters_Grid.Enabled = Parameters_Grid.RowCount > 0;
                         Update_Params_List();
                     }
                     else
                     {
-                        if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + tmp_name + " From Parameters List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + quoted_param_name + " From Parameters List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             Parameters_Grid.Rows.RemoveAt(Parameters_Grid.CurrentCell.RowIndex);
                             listbox_index = Rules_Params_List_Box.Items.IndexOf(param_name);
@@ -604,8 +599,7 @@ namespace ZendaTra
                             {
                                 Rules_Params_List_Box.Items.RemoveAt(listbox_index);
                             }
-                            grid_enabled = (byte)((Parameters_Grid.RowCount > 0) ? 1 : 0);
-                            Parameters_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                            Parameters_Grid.Enabled = Parameters_Grid.RowCount > 0;
                             Update_Params_List();
                         }
                     }
@@ -622,7 +616,6 @@ namespace ZendaTra
             if (Rules_Grid.CurrentCell != null && Rules_Grid.CurrentCell.RowIndex < Rules_Grid.RowCount)
             {
                 string rule_name = Convert.ToString(Rules_Grid.Rows[Rules_Grid.CurrentCell.RowIndex].Cells[1].Value);
-                byte grid_enabled;
                 if (rule_name.Trim() != "")
                 {
                     rule_name = "\"" + rule_name;
@@ -634,8 +627,7 @@ namespace ZendaTra
                     Dont_Show_Message_Before_Delete = false;
 
                     Rules_Grid.Rows.RemoveAt(Rules_Grid.CurrentCell.RowIndex);
-                    grid_enabled = (byte)((Rules_Grid.RowCount > 0) ? 1 : 0);
-                    Rules_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                    Rules_Grid.Enabled = Rules_Grid.RowCount > 0;
                     Update_Rules_List();
                     On_Rules_Grid_Click(null, null);
                 }
@@ -644,8 +636,7 @@ namespace ZendaTra
                     if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + rule_name + " From Rules List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         Rules_Grid.Rows.RemoveAt(Rules_Grid.CurrentCell.RowIndex);
-                        grid_enabled = (byte)((Rules_Grid.RowCount > 0) ? 1 : 0);
-                        Rules_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                        Rules_Grid.Enabled = Rules_Grid.RowCount > 0;
                         Update_Rules_List();
                         On_Rules_Grid_Click(null, null);
                     }
@@ -663,7 +654,6 @@ namespace ZendaTra
             {
                 string histogram_name;
                 int histogram_index, index;
-                byte grid_enabled;
                 ushort histogram_id = Convert.ToUInt16((string)Histogram_Grid.Rows[Histogram_Grid.CurrentCell.RowIndex].Cells[0].Value);
                 histogram_name = Convert.ToString(Histogram_Grid.Rows[Histogram_Grid.CurrentCell.RowIndex].Cells[1].Value);
 
@@ -690,8 +680,7 @@ namespace ZendaTra
 
                     Histogram_Grid.Rows.RemoveAt(Histogram_Grid.CurrentCell.RowIndex);
 
-                    grid_enabled = (byte)((Histogram_Grid.RowCount > 0) ? 1 : 0);
-                    Histogram_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                    Histogram_Grid.Enabled = Histogram_Grid.RowCount > 0;
 
 
                     if (histogram_index != -1)
@@ -699,8 +688,7 @@ namespace ZendaTra
                         Histograms_List.RemoveAt(histogram_index);
                     }
 
-                    int histograms_count = Histograms_List.Count;
-                    Total_Valid_Histograms_Label.Text = histograms_count.ToString();
+                    Total_Valid_Histograms_Label.Text = Histograms_List.Count.ToString();
 
                     On_Histogram_Grid_Click(null, null);
                 }
@@ -709,8 +697,7 @@ namespace ZendaTra
                     if (MessageBox.Show("Are You Sure That You Want To Delete Histogram " + histogram_name + " From Rules List (Local Only) ?", "ZendaTra", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         Histogram_Grid.Rows.RemoveAt(Histogram_Grid.CurrentCell.RowIndex);
-                        grid_enabled = (byte)((Histogram_Grid.RowCount > 0) ? 1 : 0);
-                        Histogram_Grid.Enabled = (grid_enabled == 1) ? true : false;
+                        Histogram_Grid.Enabled = Histogram_Grid.RowCount > 0;
 
 
                         if (histogram_index != -1)
@@ -718,8 +705,7 @@ namespace ZendaTra
                             Histograms_List.RemoveAt(histogram_index);
                         }
 
-                        int histograms_count = Histograms_List.Count;
-                        Total_Valid_Histograms_Label.Text = histograms_count.ToString();
+                        Total_Valid_Histograms_Label.Text = Histograms_List.Count.ToString();
 
                         On_Histogram_Grid_Click(null, null);
                     }

@@ -15,44 +15,43 @@ namespace ZendaTra
             if (!Edit_Rule_TextBox.ReadOnly)
             {
                 string Operator;
-                Button But_Object = (Button)sender;
-                if (But_Object.Name == Add_Plus_Operator_Button.Name)
+                Button Clicked_Button = (Button)sender;
+                if (Clicked_Button.Name == Add_Plus_Operator_Button.Name)
                 { Operator = "+"; }
-                else if (But_Object.Name == Add_Minus_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Minus_Operator_Button.Name)
                 { Operator = "-"; }
-                else if (But_Object.Name == Add_Divide_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Divide_Operator_Button.Name)
                 { Operator = "/"; }
-                else if (But_Object.Name == Add_Multi_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Multi_Operator_Button.Name)
                 { Operator = "*"; }
-                else if (But_Object.Name == Add_Greater_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Greater_Operator_Button.Name)
                 { Operator = ">"; }
-                else if (But_Object.Name == Add_Less_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Less_Operator_Button.Name)
                 { Operator = "<"; }
-                else if (But_Object.Name == Add_Greater_Or_Equall_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Greater_Or_Equall_Operator_Button.Name)
                 { Operator = ">="; }
-                else if (But_Object.Name == Add_Less_Or_Equall_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Less_Or_Equall_Operator_Button.Name)
                 { Operator = "<="; }
-                else if (But_Object.Name == Add_Equall_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Equall_Operator_Button.Name)
                 { Operator = "="; }
-                else if (But_Object.Name == Add_Not_Equall_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Not_Equall_Operator_Button.Name)
                 { Operator = "!="; }
-                else if (But_Object.Name == Add_Diff_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Diff_Operator_Button.Name)
                 { Operator = "--"; }
-                else if (But_Object.Name == Add_Or_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Or_Operator_Button.Name)
                 { Operator = "or"; }
-                else if (But_Object.Name == Add_And_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_And_Operator_Button.Name)
                 { Operator = "and"; }
-                else if (But_Object.Name == Add_Modulo_Operator_Button.Name)
+                else if (Clicked_Button.Name == Add_Modulo_Operator_Button.Name)
                 { Operator = "mod"; }
-                else if (But_Object.Name == Add_TimeOf_Function.Name)
+                else if (Clicked_Button.Name == Add_TimeOf_Function.Name)
                 { Operator = " $TimeOf( ?????? )"; }
-                else if (But_Object.Name == Add_Count_Function.Name)
+                else if (Clicked_Button.Name == Add_Count_Function.Name)
                 { Operator = " $Count( ?????? )"; }
-                else if (But_Object.Name == Add_Sum_Function.Name)
+                else if (Clicked_Button.Name == Add_Sum_Function.Name)
                 { Operator = " $Sum( ?????? )"; }
                 else { return;}
-                String space = " ";
-                Edit_Rule_TextBox.SelectedText = space + Operator + space;
+                Edit_Rule_TextBox.SelectedText = " " + Operator + " ";
                 Edit_Rule_TextBox.Focus();
                 Set_Closers_Colors();
             }
@@ -149,10 +148,10 @@ namespace ZendaTra
                     Parameters_Grid[4, Current_Row_Index].Value = Params_To_Add_List[i].Parameter_Valid_End_Range.ToString();
                     Parameters_Grid[5, Current_Row_Index].Value = Params_To_Add_List[i].Start_Bit.ToString();
                     Parameters_Grid[6, Current_Row_Index].Value = Params_To_Add_List[i].Bit_Count.ToString();
-                    Parameters_Grid[7, Current_Row_Index].Value = Params_To_Add_List[i].Multiplying.ToString();
-                    Parameters_Grid[8, Current_Row_Index].Value = Params_To_Add_List[i].Divide.ToString();
+                    Parameters_Grid[(int)Parameters_Grid_Columns.UCU_Index, Current_Row_Index].Value = Params_To_Add_List[i].Multiplying.ToString();
+                    Parameters_Grid[(int)Parameters_Grid_Columns.UCL_Index, Current_Row_Index].Value = Params_To_Add_List[i].Divide.ToString();
                     Parameters_Grid[10, Current_Row_Index].Value = Params_To_Add_List[i].Offset.ToString();
-                    Parameters_Grid[9, Current_Row_Index].Value = Get_Parameter_Scaling_Factor(Params_To_Add_List[i].Multiplying, Params_To_Add_List[i].Divide);
+                    Parameters_Grid[(int)Parameters_Grid_Columns.UnitConversionIndex, Current_Row_Index].Value = Get_Parameter_Scaling_Factor(Params_To_Add_List[i].Multiplying, Params_To_Add_List[i].Divide);
                     Parameters_Grid[11, Current_Row_Index].Value = Params_To_Add_List[i].Filter_Mask.ToString("X");
                     Parameters_Grid[12, Current_Row_Index].Value = Params_To_Add_List[i].Filter_Value.ToString("X");
                     Int32 Flags_Value = Params_To_Add_List[i].Parameter_Flags >> 7;
@@ -166,12 +165,12 @@ namespace ZendaTra
                     Flags_Value = (Params_To_Add_List[i].Parameter_Flags >> 3) & 0x01;
                     Parameters_Grid[18, Current_Row_Index].Value = (Flags_Value != 0);
                     Parameters_Grid[21, Current_Row_Index].Value = Params_To_Add_List[i].Send_Parameter_Time_Interval.ToString();
-                    DataGridViewComboBoxCell Combo_Cell = (DataGridViewComboBoxCell)Parameters_Grid[13, Current_Row_Index];
-                    Combo_Cell.Value = Combo_Cell.Items[(int)Params_To_Add_List[i].Type];
-                    DataGridViewComboBoxCell Combo_Cell1 = (DataGridViewComboBoxCell)Parameters_Grid[19, Current_Row_Index];
-                    Combo_Cell1.Value = Combo_Cell1.Items[(int)Params_To_Add_List[i].Accepted_OBD_ECU];
-                    DataGridViewComboBoxCell Combo_Cell2 = (DataGridViewComboBoxCell)Parameters_Grid[20, Current_Row_Index];
-                    Combo_Cell2.Value = Combo_Cell2.Items[(int)Params_To_Add_List[i].Accepted_Source];
+                    DataGridViewComboBoxCell Type_Cell = (DataGridViewComboBoxCell)Parameters_Grid[13, Current_Row_Index];
+                    Type_Cell.Value = Type_Cell.Items[(int)Params_To_Add_List[i].Type];
+                    DataGridViewComboBoxCell Accepted_OBD_ECU_Cell = (DataGridViewComboBoxCell)Parameters_Grid[19, Current_Row_Index];
+                    Accepted_OBD_ECU_Cell.Value = Accepted_OBD_ECU_Cell.Items[(int)Params_To_Add_List[i].Accepted_OBD_ECU];
+                    DataGridViewComboBoxCell Accepted_Source_Cell = (DataGridViewComboBoxCell)Parameters_Grid[20, Current_Row_Index];
+                    Accepted_Source_Cell.Value = Accepted_Source_Cell.Items[(int)Params_To_Add_List[i].Accepted_Source];
                 }
                 Parameters_Grid.Enabled = (Parameters_Grid.RowCount > 0);
                 Update_Params_List();
