@@ -113,18 +113,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," + 1 + "," + Get_Byte_As_String_Hex((byte)Command_ID.LOAD_ALL_PARAMETERS_COMMAND);
-                byte LSB = (byte)(Max_Message_Size >> 8);
-                byte MSB = (byte)(Max_Message_Size & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(Max_Message_Size >> 8);
+                byte LSB = (byte)(Max_Message_Size & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -312,18 +312,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_ALL_RULES_COMMAND);
-                byte LSB = (byte)(Max_Message_Size >> 8);
-                byte MSB = (byte)(Max_Message_Size & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(Max_Message_Size >> 8);
+                byte LSB = (byte)(Max_Message_Size & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -345,18 +345,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_SPECIFIC_RULE_COMMAND);
-                byte LSB = (byte)(RuleID >> 8);
-                byte MSB = (byte)(RuleID & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(RuleID >> 8);
+                byte LSB = (byte)(RuleID & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -378,18 +378,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + "," + Get_Byte_As_String_Hex((byte)Command_ID.DELETE_SPECIFIC_RULE_COMMAND);
-                byte LSB = (byte)(RuleID >> 8);
-                byte MSB = (byte)(RuleID & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(RuleID >> 8);
+                byte LSB = (byte)(RuleID & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -601,30 +601,30 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 307.ToString() + "," + 0 + "," + 1 + "," + 1 + ",";
-                byte LSB = (byte)(Total_Time >> 8);
-                byte MSB = (byte)(Total_Time & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(Total_Time >> 8);
+                byte LSB = (byte)(Total_Time & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
-                LSB = (byte)(Time_Intreval >> 8);
-                MSB = (byte)(Time_Intreval & 0xFF);
                 if (LSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += LSB.ToString("X");
+                MSB = (byte)(Time_Intreval >> 8);
+                LSB = (byte)(Time_Intreval & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -725,18 +725,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_ALL_HISTOGRAMS_COMMAND);
-                byte LSB = (byte)(Max_Message_Size >> 8);
-                byte MSB = (byte)(Max_Message_Size & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(Max_Message_Size >> 8);
+                byte LSB = (byte)(Max_Message_Size & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -758,18 +758,18 @@ namespace MESSAGE_BUILDER
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_SPECIFIC_HISTOGRAM_COMMAND);
 
-                byte LSB = (byte)(HistogramID >> 8);
-                byte MSB = (byte)(HistogramID & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(HistogramID >> 8);
+                byte LSB = (byte)(HistogramID & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
 
             return Command_To_Send;
@@ -791,18 +791,18 @@ namespace MESSAGE_BUILDER
             else
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.DELETE_SPECIFIC_HISTOGRAM_COMMAND);
-                byte LSB = (byte)(HistogramID >> 8);
-                byte MSB = (byte)(HistogramID & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(HistogramID >> 8);
+                byte LSB = (byte)(HistogramID & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -921,18 +921,18 @@ namespace MESSAGE_BUILDER
             {
                 Command_To_Send = DeviceID.ToString() + "," + 301.ToString() + "," + 0 + "," + 1 + "," +1 + ","+ Get_Byte_As_String_Hex((byte)Command_ID.LOAD_ALL_PERIODIC_CMDS_TO_SEND_COMMAND);
 
-                byte LSB = (byte)(Max_Message_Size >> 8);
-                byte MSB = (byte)(Max_Message_Size & 0xFF);
-                if (LSB < 16)
-                {
-                    Command_To_Send += "0";
-                }
-                Command_To_Send += LSB.ToString("X");
+                byte MSB = (byte)(Max_Message_Size >> 8);
+                byte LSB = (byte)(Max_Message_Size & 0xFF);
                 if (MSB < 16)
                 {
                     Command_To_Send += "0";
                 }
                 Command_To_Send += MSB.ToString("X");
+                if (LSB < 16)
+                {
+                    Command_To_Send += "0";
+                }
+                Command_To_Send += LSB.ToString("X");
             }
             return Command_To_Send;
         }
@@ -1180,8 +1180,8 @@ namespace MESSAGE_BUILDER
             RetList.Add("                                                      ");
 
 
-            UInt16 Max_Message_Size_Rounded = (UInt16)Max_Message_Size;
-            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Parameters_Command(Binary,Max_Message_Size_Rounded,Device_ID)));
+            UInt16 Max_Message_Size_UInt16 = (UInt16)Max_Message_Size;
+            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Parameters_Command(Binary,Max_Message_Size_UInt16,Device_ID)));
             // Delete all params
             RetList.Add("                                                      ");
             RetList.Add("****** DELETE ALL CAN ENGINE PARAMS ******************");
@@ -1191,7 +1191,7 @@ namespace MESSAGE_BUILDER
             RetList.Add("                                                      ");
             RetList.Add("****** LOAD ALL CAN ENGINE RULES *********************");
             RetList.Add("                                                      ");
-            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Rules_Command(Binary,Max_Message_Size_Rounded,Device_ID)));
+            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Rules_Command(Binary,Max_Message_Size_UInt16,Device_ID)));
             // Delete all rules
             RetList.Add("                                                      ");
             RetList.Add("****** DELETE ALL CAN ENGINE RULES *******************");
@@ -1201,7 +1201,7 @@ namespace MESSAGE_BUILDER
             RetList.Add("                                                      ");
             RetList.Add("****** LOAD ALL CAN ENGINE HISTOGRAMS ****************");
             RetList.Add("                                                      ");
-            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Histograms_Command(Binary,Max_Message_Size_Rounded,Device_ID)));
+            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Histograms_Command(Binary,Max_Message_Size_UInt16,Device_ID)));
             // Delete all histograms
             RetList.Add("                                                      ");
             RetList.Add("****** DELETE ALL CAN ENGINE HISTOGRAMS **************");
@@ -1211,7 +1211,7 @@ namespace MESSAGE_BUILDER
             RetList.Add("                                                      ");
             RetList.Add("****** LOAD ALL CAN ENGINE PERIODIC COMMANDS *********");
             RetList.Add("                                                      ");
-            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Periodic_Commands_To_Send_Command(Binary,Max_Message_Size_Rounded,Device_ID)));
+            RetList.Add(Create_Command(Zaltazo_Protocol,Device_ID,Prepare_Load_Can_Engine_Periodic_Commands_To_Send_Command(Binary,Max_Message_Size_UInt16,Device_ID)));
             // Delete all Periodic Command To Send
             RetList.Add("                                                      ");
             RetList.Add("****** DELETE ALL CAN ENGINE PERIODIC COMMANDS *******");
