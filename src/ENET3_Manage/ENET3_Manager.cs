@@ -511,48 +511,48 @@ namespace ENET3_Manage
                 try
                 {
                     List<byte> Data_Part_List = new List<byte>();
-                    byte[] byte_array, debug_byte_array2, debug_byte_array;
-                    byte_array = null;
+                    byte[] Decrypted_Bytes, AES_IV, AES_Key;
+                    Decrypted_Bytes = null;
 
                     Rijndael AES_Object = Rijndael.Create();
                     AES_Object.Padding = PaddingMode.None;
 
-                    debug_byte_array = new byte[16]{      // Key placeholder
+                    AES_Key = new byte[16]{      // Key placeholder
                             0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00
                             , 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };          
-                    AES_Object.Key = debug_byte_array;
+                    AES_Object.Key = AES_Key;
 
                     byte Device_Type_To_Replace = Incoming_Data_Buffer[3];
                     for (int Counter = 4; Counter < Incoming_Data_Buffer.Count - 1; Counter++)
                     {
                         Data_Part_List.Add(Incoming_Data_Buffer[Counter]);
                     }
-                    debug_byte_array2 = new byte[16] {      // IV
+                    AES_IV = new byte[16] {      // IV
                             Device_Type_To_Replace, 0x45, 0x52, 0x4D, 0x8F, 0x76, 0x6B, 0x7B
                             , 0x76, 0x4B, 0x38, 0x50, 0x2B, 0x59, 0x38, 0x20 };
-                    AES_Object.IV = debug_byte_array2;
+                    AES_Object.IV = AES_IV;
 
                     MemoryStream memStream = new MemoryStream();
                     CryptoStream AES_CryptoStream = new CryptoStream(memStream, AES_Object.CreateDecryptor(), CryptoStreamMode.Write);
                     AES_CryptoStream.Write(Data_Part_List.ToArray(), 0, Data_Part_List.Count);
                     AES_CryptoStream.Close();
 
-                    byte_array = memStream.ToArray();
-                    if (byte_array != null)
+                    Decrypted_Bytes = memStream.ToArray();
+                    if (Decrypted_Bytes != null)
                     {
-                        int Data_Found_Length = byte_array.Length;
+                        int Data_Found_Length = Decrypted_Bytes.Length;
                         if (Data_Found_Length > 0)
                         {
-                            byte Padding_Length = byte_array[Data_Found_Length - 1];
-                            int Real_Data = Data_Found_Length;
-                            if (Real_Data > Padding_Length)
+                            byte Padding_Length = Decrypted_Bytes[Data_Found_Length - 1];
+                            int Real_Data_Length = Data_Found_Length;
+                            if (Real_Data_Length > Padding_Length)
                             {
-                                Real_Data -= Padding_Length;
+                                Real_Data_Length -= Padding_Length;
                             }
                             Incoming_Data_Buffer.RemoveRange(4, Incoming_Data_Buffer.Count - 4);
-                            for (int Counter = 0; Counter < Real_Data; Counter++)
+                            for (int Counter = 0; Counter < Real_Data_Length; Counter++)
                             {
-                                Incoming_Data_Buffer.Add(byte_array[Counter]);
+                                Incoming_Data_Buffer.Add(Decrypted_Bytes[Counter]);
                             }
                         }
                     }

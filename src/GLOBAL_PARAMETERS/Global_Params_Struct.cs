@@ -111,9 +111,8 @@ namespace GLOBAL_PARAMETERS
         //Return List of Bytes For Saving
         public List<byte> Get_Params_As_Binary_List()
         {
-            List<byte> Global_Params_List = null;
+            List<byte> Global_Params_List = new List<byte>();
             //Start filling the buffer
-            Global_Params_List = new List<byte>();
 
             Module1.Add_UInt16(ref Global_Params_List, Configuration_ID);
             Module1.Add_UInt16(ref Global_Params_List, Message_Max_Size);

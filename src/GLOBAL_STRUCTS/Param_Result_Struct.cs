@@ -30,8 +30,7 @@ namespace GLOBAL_STRUCTS
             Param_Size = 0;
             Param_Update_Source = 0;
             Param_Last_Value = 0;
-            DateTime dt = DateTime.Now;
-            Last_Update_Time = dt.ToLongTimeString();
+            Last_Update_Time = DateTime.Now.ToLongTimeString();
         }
     }
     

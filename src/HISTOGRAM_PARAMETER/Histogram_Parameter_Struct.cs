@@ -114,9 +114,8 @@ namespace HISTOGRAM_PARAMETER
         private List<byte> Get_Histogram_As_Binary_Array()
         {
             //Byte array
-            List<byte> ByteArr = null;
+            List<byte> ByteArr = new List<byte>();
             int i;
-            ByteArr = new List<byte>();
             //Start adding elemnts to array
             Module1.Add_UInt16(ref ByteArr, Histogram_ID);
             Module1.Add_UInt16(ref ByteArr, Main_Parameter_ID);

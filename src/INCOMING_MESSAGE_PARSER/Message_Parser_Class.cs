@@ -145,7 +145,7 @@ namespace INCOMING_MESSAGE_PARSER
 
         public bool Try_To_Parse_Message(List<byte> Incoming_Data_Buffer, bool Have_Message_Type_Inside_Binary_Data, bool Zaltazo_Protocol)
         {
-            byte Nibble;
+            byte Decoded_Byte;
             int Data_Start_Position = Get_Start_Of_Data_Position(Incoming_Data_Buffer, Have_Message_Type_Inside_Binary_Data, Zaltazo_Protocol);
 
             if ((Data_Start_Position != -1) && (Data_Start_Position < Incoming_Data_Buffer.Count))
@@ -165,14 +165,14 @@ namespace INCOMING_MESSAGE_PARSER
                         else
                         {
                             byte Upper_Ascii = Incoming_Data_Buffer[Position_Counter];
-                            Nibble = (byte)(Message_Parser_Class.HexToNibble(Upper_Ascii) << 4);
+                            Decoded_Byte = (byte)(Message_Parser_Class.HexToNibble(Upper_Ascii) << 4);
                             Position_Counter = Position_Counter + 1;
                             if (Position_Counter >= Incoming_Data_Buffer.Count)
                                 break;      // A last char without its pair (a line end) is no data
                             byte Lower_Ascii = Incoming_Data_Buffer[Position_Counter];
-                            Nibble = (byte)(Message_Parser_Class.HexToNibble(Lower_Ascii) | Nibble);
+                            Decoded_Byte = (byte)(Message_Parser_Class.HexToNibble(Lower_Ascii) | Decoded_Byte);
                             Position_Counter = Position_Counter + 1;
-                            Binary_Result_List.Add(Nibble);
+                            Binary_Result_List.Add(Decoded_Byte);
                         }
 
                     } while (Position_Counter < Incoming_Data_Buffer.Count);
@@ -239,10 +239,10 @@ namespace INCOMING_MESSAGE_PARSER
         public static List<byte> Get_Binary_Data_List(string Data)
         {
             List<byte> Data_List = new List<byte>();
-            string Utf8EncodedString;
+            string Hex_Pair;
             byte Byte_Result;
 
-            Utf8EncodedString = "";
+            Hex_Pair = "";
 
             if ((Data.Length % 2) == 0)
             {
@@ -253,18 +253,17 @@ namespace INCOMING_MESSAGE_PARSER
                     {
                         int Current_Counter = Counter;
                         Counter++;
-                        Utf8EncodedString = Utf8EncodedString + Data[Current_Counter];
+                        Hex_Pair = Hex_Pair + Data[Current_Counter];
                         Current_Counter = Counter;
                         Counter++;
-                        Utf8EncodedString = Utf8EncodedString + Data[Current_Counter];
-                        Byte_Result = Convert.ToByte(Utf8EncodedString, 16);
+                        Hex_Pair = Hex_Pair + Data[Current_Counter];
+                        Byte_Result = Convert.ToByte(Hex_Pair, 16);
                         Data_List.Add(Byte_Result);
-                        Byte_Result = 0;
-                        Utf8EncodedString = "";
+                        Hex_Pair = "";
                     }
                     catch (Exception)
                     {
-                        Utf8EncodedString = "";
+                        Hex_Pair = "";
                     }
 
                 }
@@ -285,8 +284,7 @@ namespace INCOMING_MESSAGE_PARSER
                     Comma_Found = true;
                     try
                     {
-                        int Message_Type_Int = Convert.ToUInt16(Message_Type_String);
-                        return Message_Type_Int;
+                        return Convert.ToUInt16(Message_Type_String);
                     }
                     catch (Exception)
                     {
@@ -303,18 +301,18 @@ namespace INCOMING_MESSAGE_PARSER
             return -1;
         }
 
-        public static byte HexToNibble(byte Nibble)
+        public static byte HexToNibble(byte Hex_Char)
         {
-            if ((Nibble >= '0') && (Nibble <= '9'))
+            if ((Hex_Char >= '0') && (Hex_Char <= '9'))
             {
-                return (byte)(Nibble & 0x0F);
+                return (byte)(Hex_Char & 0x0F);
             }
             else
             {
-                if ((Nibble >= 'A' && Nibble <= 'F') || // Capital letters?
-                   (Nibble >= 'a' && Nibble <= 'f'))   // Small letters?
+                if ((Hex_Char >= 'A' && Hex_Char <= 'F') || // Capital letters?
+                   (Hex_Char >= 'a' && Hex_Char <= 'f'))   // Small letters?
                 {
-                    return (byte)((Nibble - 7) & 0x0F);
+                    return (byte)((Hex_Char - 7) & 0x0F);
                 }
             }
             return 0xFF;  // Error
@@ -333,7 +331,7 @@ namespace INCOMING_MESSAGE_PARSER
 
         public static string Convert_String_To_Hex(string Original)
         {
-            string Utf8EncodedString = "";
+            string Hex_Text = "";
             int Counter = 0;
 
             if (Original.Length > 0)
@@ -343,14 +341,14 @@ namespace INCOMING_MESSAGE_PARSER
                     byte Byte_Result = Convert.ToByte(Original[Counter]);
                     if (Byte_Result < 0x10)
                     {
-                        Utf8EncodedString = Utf8EncodedString + "0";
+                        Hex_Text = Hex_Text + "0";
                     }
-                    Utf8EncodedString = Utf8EncodedString + Byte_Result.ToString("X");
+                    Hex_Text = Hex_Text + Byte_Result.ToString("X");
                     Counter = Counter + 1;
 
                 } while (Counter < Original.Length);
             }
-            return Utf8EncodedString;
+            return Hex_Text;
         }
 
     }

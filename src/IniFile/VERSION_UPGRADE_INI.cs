@@ -86,7 +86,7 @@ namespace IniFile
         }
         public byte[] ConvertToDataArray(int Block, string HexData)
         {
-            int i, CRC8_Calculated = 0, PayloadLength, DataCounter, ValueConvert;
+            int i, Check_Sum = 0, PayloadLength, DataCounter, ValueConvert;
             byte[] ReturnValue;
             String ConvertedData;
 
@@ -107,9 +107,9 @@ namespace IniFile
                 ValueConvert = Convert.ToInt16(ConvertedData.Substring(i * 2, 2), 16);
                 DataCounter++;
                 ReturnValue[DataCounter] = (byte)ValueConvert;
-                CRC8_Calculated += ValueConvert;
+                Check_Sum += ValueConvert;
             }
-            ReturnValue[PayloadLength + 4] = (byte)(CRC8_Calculated % 256);
+            ReturnValue[PayloadLength + 4] = (byte)(Check_Sum % 256);
             ReturnValue[PayloadLength + 5] = (byte)'}';
 
             return ReturnValue;

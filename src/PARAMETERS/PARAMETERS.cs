@@ -35,8 +35,8 @@ namespace PARAMETERS
                     Temp_Param.Start_Bit = Convert.ToUInt16(Param_In_Grid.Cells[5].Value);
                     Temp_Param.Bit_Count = Convert.ToByte(Param_In_Grid.Cells[6].Value);
                     if (Temp_Param.Bit_Count == 0 || Temp_Param.Bit_Count > 64) { continue; } 
-                    Temp_Param.Multiplying = Convert.ToUInt32(Param_In_Grid.Cells[7].Value);
-                    Temp_Param.Divide = Convert.ToUInt32(Param_In_Grid.Cells[8].Value);
+                    Temp_Param.Multiplying = Convert.ToUInt32(Param_In_Grid.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCU_Index].Value);
+                    Temp_Param.Divide = Convert.ToUInt32(Param_In_Grid.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCL_Index].Value);
                     if (Temp_Param.Divide == 0) { continue; } 
                     Temp_Param.Offset = Convert.ToInt32(Param_In_Grid.Cells[10].Value);
                     Temp_Param.Filter_Mask = Convert.ToUInt16((string)Param_In_Grid.Cells[11].Value, 16);
@@ -144,8 +144,8 @@ namespace PARAMETERS
                 Temp_Param.Start_Bit = Convert.ToUInt16(Param_In_Grid.Cells[5].Value);
                 Temp_Param.Bit_Count = Convert.ToByte(Param_In_Grid.Cells[6].Value);
                 if (Temp_Param.Bit_Count == 0 || Temp_Param.Bit_Count > 64) { return null; }
-                Temp_Param.Multiplying = Convert.ToUInt32(Param_In_Grid.Cells[7].Value);
-                Temp_Param.Divide = Convert.ToUInt32(Param_In_Grid.Cells[8].Value);
+                Temp_Param.Multiplying = Convert.ToUInt32(Param_In_Grid.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCU_Index].Value);
+                Temp_Param.Divide = Convert.ToUInt32(Param_In_Grid.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCL_Index].Value);
                 if (Temp_Param.Divide == 0) { return null; }
                 Temp_Param.Offset = Convert.ToInt32(Param_In_Grid.Cells[10].Value);
                 Temp_Param.Filter_Mask = Convert.ToUInt16((string)Param_In_Grid.Cells[11].Value, 16);

@@ -111,8 +111,8 @@ namespace PARAMETERS
                     NewParam.Parameter_Valid_End_Range = Convert.ToInt32((string)Row.Cells[4].Value);
                     NewParam.Start_Bit = Convert.ToUInt16((string)Row.Cells[5].Value);
                     NewParam.Bit_Count = Convert.ToByte((string)Row.Cells[6].Value);
-                    NewParam.Multiplying = Convert.ToUInt32((string)Row.Cells[7].Value);
-                    NewParam.Divide = Convert.ToUInt32((string)Row.Cells[8].Value);
+                    NewParam.Multiplying = Convert.ToUInt32((string)Row.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCU_Index].Value);
+                    NewParam.Divide = Convert.ToUInt32((string)Row.Cells[(int)ZendaTra.Parameters_Grid_Columns.UCL_Index].Value);
                     NewParam.Offset = Convert.ToInt32((string)Row.Cells[10].Value);
                     NewParam.Filter_Mask = Convert.ToUInt16((string)Row.Cells[11].Value, 16);
                     NewParam.Filter_Value = Convert.ToUInt16((string)Row.Cells[12].Value, 16);
@@ -138,7 +138,7 @@ namespace PARAMETERS
         //Get the value of all comboboxes 
         private Byte Get_Parameter_ComboBox_Cell_Value(DataGridViewRow Row, int CellID)
         {
-            int TextToConvert;
+            int Item_Index;
             DataGridViewComboBoxCell CurrentCell;
 
             try
@@ -149,11 +149,11 @@ namespace PARAMETERS
                     if (CellID < Row.Cells.Count)
                     {
                         CurrentCell = (DataGridViewComboBoxCell)Row.Cells[CellID];
-                        TextToConvert = CurrentCell.Items.IndexOf(CurrentCell.Value);
+                        Item_Index = CurrentCell.Items.IndexOf(CurrentCell.Value);
                         //Check range
-                        if (TextToConvert >= 0 && TextToConvert < CurrentCell.Items.Count)
+                        if (Item_Index >= 0 && Item_Index < CurrentCell.Items.Count)
                         {
-                            return Convert.ToByte(TextToConvert);
+                            return Convert.ToByte(Item_Index);
                         }
                     }
                 }
@@ -197,8 +197,7 @@ namespace PARAMETERS
         //Returns the parameter as binary array (arr of bytes)
         private byte[] Get_Parameter_As_Binary_Array()
         {
-            List<byte> ByteArr = null;
-            ByteArr = new List<byte>();
+            List<byte> ByteArr = new List<byte>();
             //Start adding elemnts to array
             Module1.Add_UInt16(ref ByteArr, Parameter_ID);
             Module1.Add_UInt32(ref ByteArr, Header_ID);

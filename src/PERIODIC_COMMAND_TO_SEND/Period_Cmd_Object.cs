@@ -118,8 +118,7 @@ namespace PERIODIC_COMMAND_TO_SEND
         private byte[] Get_Cmd_To_Send_As_Binary_Array()
         {
             //Basic objects
-            List<byte> ByteArr = null;
-            ByteArr = new List<byte>();
+            List<byte> ByteArr = new List<byte>();
             //Start adding elemnts to array
             ByteArr.Add(ID);
             ByteArr.Add(CAN_Header_Type);

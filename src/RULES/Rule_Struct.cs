@@ -107,28 +107,26 @@ namespace RULES
         //Returns the parameter as binary array (arr of bytes)
         private List<byte> Get_Rule_As_Binary_Array()
         {
-            List<byte> RuleAsArray;
-            List<byte> ByteArr = null;
-            ByteArr = new List<byte>();
+            List<byte> Condition_Bytes;
+            List<byte> ByteArr = new List<byte>();
             //Get Condition value as array
-            RuleAsArray = Get_Condition_As_Binary_Array();
+            Condition_Bytes = Get_Condition_As_Binary_Array();
             //Start adding elemnts to array
             Module1.Add_UInt16(ref ByteArr, Rule_ID);
             Module1.Add_UInt16(ref ByteArr, Event_ID_When_Rule_Become_True);
             Module1.Add_UInt16(ref ByteArr, Event_ID_When_Rule_Become_False);
             Module1.Add_UInt16(ref ByteArr, Debounce_Time);
-            if (RuleAsArray != null && RuleAsArray.Count > 0)
+            if (Condition_Bytes != null && Condition_Bytes.Count > 0)
             {
                 int i;
-                byte NumberOfBytes = (byte)RuleAsArray.Count;
+                byte NumberOfBytes = (byte)Condition_Bytes.Count;
                 //Add the size of condition as first 
                 ByteArr.Add(NumberOfBytes);
 
                 //Add Each Byte
-                for (i = 0; i < RuleAsArray.Count; i++)
+                for (i = 0; i < Condition_Bytes.Count; i++)
                 {
-                    byte Temp = RuleAsArray[i];
-                    ByteArr.Add(Temp);
+                    ByteArr.Add(Condition_Bytes[i]);
                 }
             }
             else

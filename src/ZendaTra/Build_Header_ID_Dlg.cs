@@ -22,7 +22,7 @@ namespace ZendaTra
         private List<GLOBAL_STRUCTS.Rule_Details> Rules_List;
         private int Chosen_Rule_Row = -1;
         //--------------------------------------------------------------------------------------------------------------------
-        internal Build_Header_ID_Dlg(List<GLOBAL_STRUCTS.Rule_Details> Params, uint Header_ID, byte Start_Bit, byte Bit_Count)
+        internal Build_Header_ID_Dlg(List<GLOBAL_STRUCTS.Rule_Details> Rules, uint Header_ID, byte Start_Bit, byte Bit_Count)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace ZendaTra
                 Result_Start_Bit = -1;
                 Result_Bit_Count = -1;
 
-                Rules_List = Params;
+                Rules_List = Rules;
                 for (int Index = 0; Index < Rules_List.Count; Index++)
                 {
                     int Row_Index = Rules_Grid.Rows.Add();

@@ -55,10 +55,9 @@ namespace ZendaTra
             {
                 try
                 {
-                    IContainer container = this.components;
-                    if (container != null)
+                    if (this.components != null)
                     {
-                        container.Dispose();
+                        this.components.Dispose();
                     }
                 }
                 finally
@@ -73,7 +72,7 @@ namespace ZendaTra
         }
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(Diagnostic_Dlg));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(Diagnostic_Dlg));
             this.groupBox4 = new GroupBox();
             this.Ignition_State_Result = new Label();
             this.label7 = new Label();
@@ -145,7 +144,7 @@ namespace ZendaTra
             this.groupBox3.TabIndex = 11;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Canbus Errors";
-            this.Can_2_Errors_Pic.Image = (Image) manager.GetObject("Can_2_Errors_Pic.Image");
+            this.Can_2_Errors_Pic.Image = (Image) resources.GetObject("Can_2_Errors_Pic.Image");
             this.Can_2_Errors_Pic.Location = new Point(210, 0x3b);
             this.Can_2_Errors_Pic.Name = "Can_2_Errors_Pic";
             this.Can_2_Errors_Pic.Size = new Size(0x1b, 0x1b);
@@ -161,7 +160,7 @@ namespace ZendaTra
             this.CAN2_Errors_Label.Size = new Size(0x81, 13);
             this.CAN2_Errors_Label.TabIndex = 6;
             this.CAN2_Errors_Label.Text = "No Errors On Can # 2";
-            this.Can_1_Errors_Pic.Image = (Image) manager.GetObject("Can_1_Errors_Pic.Image");
+            this.Can_1_Errors_Pic.Image = (Image) resources.GetObject("Can_1_Errors_Pic.Image");
             this.Can_1_Errors_Pic.Location = new Point(210, 0x16);
             this.Can_1_Errors_Pic.Name = "Can_1_Errors_Pic";
             this.Can_1_Errors_Pic.Size = new Size(0x1b, 0x1b);
@@ -197,7 +196,7 @@ namespace ZendaTra
             this.groupBox1.TabIndex = 10;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Communications Types";
-            this.OBD_Kwp_Pic.Image = (Image) manager.GetObject("OBD_Kwp_Pic.Image");
+            this.OBD_Kwp_Pic.Image = (Image) resources.GetObject("OBD_Kwp_Pic.Image");
             this.OBD_Kwp_Pic.Location = new Point(210, 0xd6);
             this.OBD_Kwp_Pic.Name = "OBD_Kwp_Pic";
             this.OBD_Kwp_Pic.Size = new Size(0x1b, 0x1b);
@@ -213,7 +212,7 @@ namespace ZendaTra
             this.label11.Size = new Size(0x5d, 13);
             this.label11.TabIndex = 12;
             this.label11.Text = "OBD KWP2000";
-            this.OBD_Kline_Pic.Image = (Image) manager.GetObject("OBD_Kline_Pic.Image");
+            this.OBD_Kline_Pic.Image = (Image) resources.GetObject("OBD_Kline_Pic.Image");
             this.OBD_Kline_Pic.Location = new Point(210, 0xb1);
             this.OBD_Kline_Pic.Name = "OBD_Kline_Pic";
             this.OBD_Kline_Pic.Size = new Size(0x1b, 0x1b);
@@ -229,7 +228,7 @@ namespace ZendaTra
             this.label5.Size = new Size(0x41, 13);
             this.label5.TabIndex = 4;
             this.label5.Text = "OBD Kline";
-            this.Can_2_Pic.Image = (Image) manager.GetObject("Can_2_Pic.Image");
+            this.Can_2_Pic.Image = (Image) resources.GetObject("Can_2_Pic.Image");
             this.Can_2_Pic.Location = new Point(210, 0x3b);
             this.Can_2_Pic.Name = "Can_2_Pic";
             this.Can_2_Pic.Size = new Size(0x1b, 0x1b);
@@ -237,7 +236,7 @@ namespace ZendaTra
             this.Can_2_Pic.TabIndex = 7;
             this.Can_2_Pic.TabStop = false;
             this.Can_2_Pic.Visible = false;
-            this.OBD_Can_Pic.Image = (Image) manager.GetObject("OBD_Can_Pic.Image");
+            this.OBD_Can_Pic.Image = (Image) resources.GetObject("OBD_Can_Pic.Image");
             this.OBD_Can_Pic.Location = new Point(210, 0x87);
             this.OBD_Can_Pic.Name = "OBD_Can_Pic";
             this.OBD_Can_Pic.Size = new Size(0x1b, 0x1b);
@@ -261,7 +260,7 @@ namespace ZendaTra
             this.label4.Size = new Size(80, 13);
             this.label4.TabIndex = 3;
             this.label4.Text = "OBD CanBus";
-            this.J1708_Pic.Image = (Image) manager.GetObject("J1708_Pic.Image");
+            this.J1708_Pic.Image = (Image) resources.GetObject("J1708_Pic.Image");
             this.J1708_Pic.Location = new Point(210, 0x61);
             this.J1708_Pic.Name = "J1708_Pic";
             this.J1708_Pic.Size = new Size(0x1b, 0x1b);
@@ -269,7 +268,7 @@ namespace ZendaTra
             this.J1708_Pic.TabIndex = 4;
             this.J1708_Pic.TabStop = false;
             this.J1708_Pic.Visible = false;
-            this.Can_1_Pic.Image = (Image) manager.GetObject("Can_1_Pic.Image");
+            this.Can_1_Pic.Image = (Image) resources.GetObject("Can_1_Pic.Image");
             this.Can_1_Pic.Location = new Point(210, 0x16);
             this.Can_1_Pic.Name = "Can_1_Pic";
             this.Can_1_Pic.Size = new Size(0x1b, 0x1b);

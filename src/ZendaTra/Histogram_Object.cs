@@ -189,7 +189,7 @@ namespace ZendaTra
 
 
                 Size Grid_Size = new Size();
-                Size GroupBox_Size = new Size();
+                Size Panel_Size = new Size();
 
                 //Determine Grid and GroupBox height
                 int Grid_Height = Grid.Rows[0].Height * Grid.RowCount;//First number is the row Height*Total numbers of rows (Total Row For Example 
@@ -207,13 +207,13 @@ namespace ZendaTra
 
 
                 //Determine Panel Size - size of grid and group box title
-                GroupBox_Size = Grid_Size;
+                Panel_Size = Grid_Size;
                 // Adds 25 pixels above the grid height for the name label.
-                GroupBox_Size.Height = GroupBox_Size.Height + 25; //Set space only for border 
+                Panel_Size.Height = Panel_Size.Height + 25; //Set space only for border 
 
 
                 //Determine the form size according to the above settings - size of panel
-                Size Object_Size = GroupBox_Size;
+                Size Object_Size = Panel_Size;
                 
                 //Set the control to the right size
                 this.Grid.Size = Grid_Size;
@@ -322,8 +322,7 @@ namespace ZendaTra
                     }//catch
                 }//for
 
-                int TotalValue = CurrentValue; 
-                Grid[Grid.ColumnCount - 1, HistogramRow].Value = TotalValue.ToString(); //Update the last column - total
+                Grid[Grid.ColumnCount - 1, HistogramRow].Value = CurrentValue.ToString(); //Update the last column - total
 
             }//for
         }//Update_Histogram_Totals

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using INCOMING_MESSAGE_PARSER;
+using ENUMERATORS;
 namespace ZendaTra
 {
     class Logs_Parser
@@ -51,8 +52,7 @@ namespace ZendaTra
                         {
                             if (Is_Relevant_Message_Type((short)Message_Parser.Current_Message_Type))
                             {
-                                List<byte> Parse_Result = Message_Parser.Binary_Result_List;
-                                Result_Message_Data_List = Parse_Result;//As long as message was parsed, set result            
+                                Result_Message_Data_List = Message_Parser.Binary_Result_List;//As long as message was parsed, set result            
                                 if (Result_Message_Data_List != null && Result_Message_Data_List.Count > 0)
                                 {
                                     Result_Message_Type = Message_Parser.Current_Message_Type;
@@ -198,7 +198,6 @@ namespace ZendaTra
             int i;
             byte[] Bytes_From_String;
             List<byte> Result_List;
-            Byte TempByte;
             if (Original_Data != null && Original_Data != "")
             {
                 try
@@ -209,8 +208,7 @@ namespace ZendaTra
                         Result_List = new List<byte>();
                         for (i = 0; i < Bytes_From_String.Length; i++)
                         {
-                            TempByte = Bytes_From_String[i];
-                            Result_List.Add(TempByte);
+                            Result_List.Add(Bytes_From_String[i]);
                         }
                         return Result_List;
                     }
@@ -281,9 +279,9 @@ namespace ZendaTra
                 case 415: //Super Mini 
                 case 408: //Temp and Light
                 case 409: //Voltage
-                case 413: //Magnet On
-                case 418:
-                case 419:
+                case MESSAGE_TYPE.Fault_Codes_Update_Message: //Magnet On
+                case MESSAGE_TYPE.Activate_DTC_Code_Update:
+                case MESSAGE_TYPE.Special_Configuration_Message:
                 case 426: //Door Close
                 case 427: //Door Open
                     return true;
