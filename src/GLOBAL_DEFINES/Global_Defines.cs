@@ -109,12 +109,4 @@ namespace ZendaTra
             Param_Operand = 21, TimeOf_Function = 22, Count_Function = 23, Sum_Function = 24
         }
     }
-
-    public static class Utils
-    {
-        public static byte Convert_Boolean_To_Byte(bool Value)
-        {
-            return (byte)(Value ? 1 : 0);
-        }
-    }
 }
