@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZendaTra;
 
-//Job 18: firmware upgrade from a version INI file, burnt into the unit stand-in, which checks every block it gets
+//Firmware upgrade from a version INI file, burnt into the unit stand-in, which checks every block it gets
 public class FirmwareUpgradeTests : IClassFixture<UnitFixture>
 {
     readonly UnitFixture Unit;

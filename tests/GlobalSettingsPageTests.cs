@@ -3,7 +3,7 @@ using Xunit;
 
 public class GlobalSettingsPageTests
 {
-    //Job 14: every global setting goes onto the Global Settings page and comes back from it unchanged
+    //Every global setting goes onto the Global Settings page and comes back from it unchanged
     [Fact]
     public void Global_Settings_Page_Shows_And_Returns_Every_Field() => Ui.Run(() =>
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZendaTra;
 
-//Job 22: the events the unit reports while the program is connected and idle (after Start Dashboard) fill the events tabs
+//The events the unit reports while the program is connected and idle (after Start Dashboard) fill the events tabs
 public class LiveEventsTests : IClassFixture<UnitFixture>
 {
     readonly UnitFixture Unit;

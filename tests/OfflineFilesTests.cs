@@ -45,7 +45,7 @@ public class OfflineFilesTests
         Ui.Click(Form, "Open_Events_File");
     }
 
-    //Job 5: the commands file holds the banners, the global settings and each table's rows as their commands
+    //The commands file holds the banners, the global settings and each table's rows as their commands
     [Fact]
     public void Server_Commands_File_Holds_Every_Table_Row() => Ui.Run(() =>
     {
@@ -74,7 +74,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 5, GENERIC link and empty tables: the general commands in the GENERIC wrapping and no table sections
+    //GENERIC link and empty tables: the general commands in the GENERIC wrapping and no table sections
     [Fact]
     public void Server_Commands_File_For_Empty_Tables_On_Generic_Link() => Ui.Run(() =>
     {
@@ -95,7 +95,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 6: a Zaltazo log (dash hex, base64 and text payloads, escapes, other lines) fills the four event tabs
+    //A Zaltazo log (dash hex, base64 and text payloads, escapes, other lines) fills the four event tabs
     [Fact]
     public void Zaltazo_Events_Log_Fills_The_Event_Tabs() => Ui.Run(() =>
     {
@@ -136,7 +136,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 6: a quote byte in binary data comes escaped (ESC and 0x42); it is data, not the payload's closing quote
+    //A quote byte in binary data comes escaped (ESC and 0x42); it is data, not the payload's closing quote
     [Fact]
     public void Escaped_Quote_In_A_Zaltazo_Log_Payload_Is_Data() => Ui.Run(() =>
     {
@@ -154,7 +154,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 6: the link type picks the log format: GENERIC comma lines are read on the GENERIC link and are no data on ZALTAZO
+    //The link type picks the log format: GENERIC comma lines are read on the GENERIC link and are no data on ZALTAZO
     [Fact]
     public void Generic_Events_Log_Is_Read_By_The_Selected_Link_Type() => Ui.Run(() =>
     {
@@ -179,7 +179,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 23: the four Save buttons write what they show and do nothing on an empty grid; the Clear buttons empty their grid after Yes only
+    //The four Save buttons write what they show and do nothing on an empty grid; the Clear buttons empty their grid after Yes only
     [Fact]
     public void Event_Histories_Save_To_Files_And_Clear_After_Confirmation() => Ui.Run(() =>
     {
@@ -243,7 +243,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 24: Help > About shows the version box; File > Exit ends the program
+    //Help > About shows the version box; File > Exit ends the program
     [Fact]
     public void About_Shows_The_Version_And_Exit_Closes_The_Window() => Ui.Run(() =>
     {
@@ -264,7 +264,7 @@ public class OfflineFilesTests
         }
     });
 
-    //Job 25: the test-data fills fill the parameters, rules, histograms and commands tables and the histograms events panel
+    //The test-data fills fill the parameters, rules, histograms and commands tables and the histograms events panel
     [Fact]
     public void Test_Data_Fills_Fill_Their_Tables_And_Panel() => Ui.Run(() =>
     {

@@ -5,7 +5,7 @@ using ZendaTra;
 
 public class ParameterDialogsTests
 {
-    //Job 7: double-click on a new row's cell, the dialog is answered, its result lands in the row
+    //Double-click on a new row's cell, the dialog is answered, its result lands in the row
     static DataGridView Double_Click_And_Answer(Form1 Form, int Column, Action<Form> Answer)
     {
         Ui.Click(Form, "Add_New_Param_Button_Click");

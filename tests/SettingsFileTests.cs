@@ -22,7 +22,7 @@ public class SettingsFileTests
         return Text.ToString();
     }
 
-    //Jobs 3 and 4: fill everything, File > Save As, start again, File > Open Settings File
+    //Fill everything, File > Save As, start again, File > Open Settings File
     [Fact]
     public void Save_As_Then_Open_Brings_Back_Every_Grid_And_Setting() => Ui.Run(() =>
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 public class SingleCanFrameTests
 {
-    //Job 15: the Canbus Commands values show as a server command, and the button queues the plain command
+    //The Canbus Commands values show as a server command, and the button queues the plain command
     [Fact]
     public void Preview_Shows_Server_Command_And_Button_Queues_The_Command() => Ui.Run(() =>
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 public class StartTests
 {
-    //Job 1: the main window opens as Program starts it, with the serial ports listed and the default selections
+    //The main window opens as Program starts it, with the serial ports listed and the default selections
     [Fact]
     public void Main_Window_Lists_Ports_And_Selects_Defaults() => Ui.Run(() =>
     {

@@ -35,7 +35,7 @@ public class TableEditingTests
         };
     }
 
-    //Job 7: add, edit (scaling factor becomes multiply/divide), right-click add, remove with and without the question
+    //Add, edit (scaling factor becomes multiply/divide), right-click add, remove with and without the question
     [Fact]
     public void Parameters_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
@@ -85,7 +85,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 7, 8 and 10 limits: a full table refuses another row
+    //Table limits: a full table refuses another row
     [Fact]
     public void Full_Tables_Refuse_Another_Row() => Ui.Run(() =>
     {
@@ -110,7 +110,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 8: the equation built with the list and the buttons compiles into the grid; Start Edit Rule changes it; Remove Rule
+    //The equation built with the list and the buttons compiles into the grid; Start Edit Rule changes it; Remove Rule
     [Fact]
     public void Rules_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
@@ -154,7 +154,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 8: malformed equations give the code's error and can't be saved; empty ones neither
+    //Malformed equations give the code's error and can't be saved; empty ones neither
     [Fact]
     public void Malformed_Rule_Shows_Error_And_Is_Not_Added() => Ui.Run(() =>
     {
@@ -184,7 +184,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 8: numbers compile to the operand codes the load path reads back (byte, word, dword; unsigned and signed)
+    //Numbers compile to the operand codes the load path reads back (byte, word, dword; unsigned and signed)
     [Fact]
     public void Rule_Numbers_Compile_To_What_The_Load_Path_Reads() => Ui.Run(() =>
     {
@@ -212,7 +212,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 9: add with main and related parameters picked in the dialog, the column range label, edit, remove
+    //Add with main and related parameters picked in the dialog, the column range label, edit, remove
     [Fact]
     public void Histograms_Table_Add_Edit_Remove() => Ui.Run(() =>
     {
@@ -258,7 +258,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 9: Check_If_Histogram_GUI_Data_Is_Valid refuses each missing or wrong field; the range label holds a full-width range
+    //Check_If_Histogram_GUI_Data_Is_Valid refuses each missing or wrong field; the range label holds a full-width range
     [Fact]
     public void Histogram_Checks_Refuse_Wrong_Data() => Ui.Run(() =>
     {
@@ -305,7 +305,7 @@ public class TableEditingTests
         }
     });
 
-    //Job 10: add, edit cells (valid and invalid), remove
+    //Add, edit cells (valid and invalid), remove
     [Fact]
     public void Periodic_Commands_Table_Add_Edit_Remove() => Ui.Run(() =>
     {

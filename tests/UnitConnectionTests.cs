@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZendaTra;
 
-//Job 2: Connect / Disconnect over the real serial line to the unit stand-in, and Connect with nobody answering
+//Connect / Disconnect over the real serial line to the unit stand-in, and Connect with nobody answering
 public class UnitConnectionTests : IClassFixture<UnitFixture>
 {
     readonly UnitFixture Unit;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZendaTra;
 
-//Jobs 19-21: the diagnostic and VIN dialogs of the Help menu and the Fault Codes tab, over the serial line to the unit stand-in
+//The diagnostic and VIN dialogs of the Help menu and the Fault Codes tab, over the serial line to the unit stand-in
 public class UnitDiagnosticsTests
 {
     //The program shows these dialogs modeless: the one up once it shows
@@ -21,7 +21,7 @@ public class UnitDiagnosticsTests
         Assert.DoesNotContain(Dialog, Application.OpenForms.Cast<Form>());
     }
 
-    //Job 19: bitmask 0x00200095 = ignition on (1), CAN 1 (0x04), J1708 (0x10), OBD KWP2000 (0x80), errors on CAN 2 (0x200000)
+    //Bitmask 0x00200095 = ignition on (1), CAN 1 (0x04), J1708 (0x10), OBD KWP2000 (0x80), errors on CAN 2 (0x200000)
     [Fact]
     public void Get_Diagnostic_Shows_The_Buses_Errors_And_Ignition_Of_The_Unit_Bitmask() => Ui.Run(() =>
     {
@@ -49,7 +49,6 @@ public class UnitDiagnosticsTests
         }
     });
 
-    //Job 20
     [Fact]
     public void Get_VIN_Number_Shows_The_Unit_VIN() => Ui.Run(() =>
     {
@@ -72,7 +71,7 @@ public class UnitDiagnosticsTests
         }
     });
 
-    //Job 21: the stand-in holds two codes in each of the three fault layouts (413, 418, 419); the first layout
+    //The stand-in holds two codes in each of the three fault layouts (413, 418, 419); the first layout
     //answers the command, the other two follow while the program is idle and fill the grid as fault code events
     [Fact]
     public void Fault_Codes_Get_Fills_The_Grid_In_Each_Layout_And_After_Reset_And_Clear_None_Remain() => Ui.Run(() =>
@@ -108,7 +107,7 @@ public class UnitDiagnosticsTests
         }
     });
 
-    //Job 19 and the other text replies: a last char without its pair (a line end) and a pair that isn't hex lose only themselves
+    //The diagnostic and other text replies: a last char without its pair (a line end) and a pair that isn't hex lose only themselves
     [Fact]
     public void Hex_Data_Loses_Only_A_Lone_Last_Char_Or_A_Bad_Pair()
     {

@@ -4,7 +4,7 @@ using PARAMETERS;
 using Xunit;
 using ZendaTra;
 
-//Jobs 14, 16, 17 against the unit stand-in: global settings send / load / set to defaults, start dashboard, reset
+//Against the unit stand-in: global settings send / load / set to defaults, start dashboard, reset
 public class UnitSettingsTests : IClassFixture<UnitFixture>
 {
     readonly UnitFixture Unit;
@@ -21,7 +21,7 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
             Assert.True(Equals(Field.GetValue(Expected), Field.GetValue(Shown)), Field.Name + ": " + Field.GetValue(Shown));
     }
 
-    //Job 14: values set on the page and sent come back on Load after local changes; after Set To Defaults a Load shows the defaults
+    //Values set on the page and sent come back on Load after local changes; after Set To Defaults a Load shows the defaults
     [Fact]
     public void Global_Settings_Sent_Come_Back_On_Load_And_Defaults_After_Set_To_Defaults() => Ui.Run(() =>
     {
@@ -65,7 +65,7 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
         }
     });
 
-    //Job 16: Start Dashboard sends the report's total time and interval; refused while the unit holds no parameters,
+    //Start Dashboard sends the report's total time and interval; refused while the unit holds no parameters,
     //accepted once it holds one, and then the parameter's live events arrive
     [Fact]
     public void Start_Dashboard_Succeeds_Once_The_Unit_Has_Parameters_And_Events_Arrive() => Ui.Run(() =>
@@ -93,7 +93,7 @@ public class UnitSettingsTests : IClassFixture<UnitFixture>
         }
     });
 
-    //Job 17: Reset To Unit is answered by the raw ACK frame
+    //Reset To Unit is answered by the raw ACK frame
     [Fact]
     public void Reset_To_Unit_Succeeds_On_The_Raw_Ack() => Ui.Run(() =>
     {

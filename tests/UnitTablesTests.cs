@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 using ZendaTra;
 
-//Jobs 11, 12, 13: the four tables sent to the unit stand-in, loaded back and deleted there, through Form1's
+//The four tables sent to the unit stand-in, loaded back and deleted there, through Form1's
 //buttons and grid menus over the real serial line
 public class UnitTablesTests : IClassFixture<UnitFixture>
 {
@@ -164,7 +164,7 @@ public class UnitTablesTests : IClassFixture<UnitFixture>
         }
     });
 
-    //Job 13: deletes reach the unit, a later load shows it; "...And Application" empties the grid too; an empty table loads as the message
+    //Deletes reach the unit, a later load shows it; "...And Application" empties the grid too; an empty table loads as the message
     [Fact]
     public void Deletes_On_The_Unit_Show_In_A_Later_Load() => Ui.Run(() =>
     {
@@ -203,7 +203,7 @@ public class UnitTablesTests : IClassFixture<UnitFixture>
         }
     });
 
-    //Job 11: a unit with no room refuses the send
+    //A unit with no room refuses the send
     [Fact]
     public void A_Full_Unit_Refuses_The_Send() => Ui.Run(() =>
     {
